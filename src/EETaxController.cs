@@ -1,0 +1,494 @@
+using System;
+using VarCom10;
+using BaseWrapper;
+using PersonnelWrapper;
+using PersonnelGlobalWrapper;
+using PersonnelBosEEWrapper;
+using ForwardSoftware.Windows.Forms;
+using System.Windows.Forms;
+
+namespace VEETax
+{
+    public class EETaxController : PersonnelGui.VPWfDocumentController
+    {
+
+        TVEETaxForm						mForm;
+        PersonnelStringLists.TaxBracketStringList mTaxBracketStringList;
+        PersonnelStringLists.TaxacationEnumStringList mTaxacationEnumStringList;
+        PersonnelStringLists.PAYETaxFindingsEnumStringList mPAYETaxFindingsEnumStringList;
+        PersonnelStringLists.IncomeTaxReturnYYEnumStringList mIncomeTaxReturnYYEnumStringList;
+        PersonnelStringLists.DevRedHHBenfGrpEnumStringList mDevRedHHBenfGrpEnumStringList;
+        PersonnelStringLists.DevRedHHBenfRateEnumStringList mDevRedHHBenfRateEnumStringList;
+        PersonnelStringLists.EvaluationTargetOfPaymentEnumStringList mEvaluationTargetOfPaymentEnumStringList;
+        PForms.TVTaxOfficeSearchForm mVTaxOfficeSearchForm;
+        PForms.TVCommunitySearchForm mVCommunitySearchForm;
+        PForms.TVEmployeeSearchForm mVEmployeeSearchForm;
+        PersonnelStringLists.FederalStateStringList mFederalStateStringList;
+        PersonnelStringLists.ChurchTaxEnumStringList mChurchTaxEnumStringList;
+        readonly VDate mVDate;
+        int mPersonnelnumber;
+        PForms.TReferenceOkCancelDialog mReferenceOkCancelDialog;
+        bool mViewLinkedHistory;
+        bool mViewLinkedAllHistory;
+        readonly EmployeeShort mEERootCB;
+
+
+        //{>>> Sorting.
+
+        #region VEE::Sorting
+
+        public static void GetSortierung(ref Sortierung sorting)
+        {
+            // The result is a copy of a default sorting. The temporary source is disposed right
+            // away, so the caller owns only the returned instance.
+            using (Sortierung source = new Sortierung())
+            {
+                sorting = new Sortierung(source);
+            }
+        }
+        #endregion
+
+        //}<<< Sorting.
+            
+
+        void DisposeMembers()
+        {
+            PForms.TReferenceOkCancelDialog	referenceDialog;
+            PersonnelStringLists.FederalStateStringList		federalStateList;
+            PForms.TVEmployeeSearchForm		employeeSearchForm;
+            PForms.TVTaxOfficeSearchForm		taxOfficeSearchForm;
+            PForms.TVCommunitySearchForm		communitySearchForm;
+            PersonnelStringLists.EvaluationTargetOfPaymentEnumStringList evaluationTargetList;
+            PersonnelStringLists.DevRedHHBenfRateEnumStringList benefitRateList;
+            PersonnelStringLists.DevRedHHBenfGrpEnumStringList benefitGroupList;
+            PersonnelStringLists.IncomeTaxReturnYYEnumStringList incomeTaxReturnList;
+            PersonnelStringLists.PAYETaxFindingsEnumStringList payeTaxFindingsList;
+            PersonnelStringLists.TaxacationEnumStringList taxacationList;
+            PersonnelStringLists.ChurchTaxEnumStringList churchTaxList;
+
+          
+          // Every member is checked for null, because lists and dialogs may never have been
+          // created. The fields are not cleared afterwards, so this must run only once, from
+          // Dispose.
+          churchTaxList = mChurchTaxEnumStringList;
+          if (churchTaxList != null) { churchTaxList.Dispose(); }
+          IDisposable taxBracketDisposable;
+          // The bracket list is disposed only if it implements IDisposable; otherwise it is left
+          // alone.
+          taxBracketDisposable = mTaxBracketStringList as IDisposable;
+          if (taxBracketDisposable != null) { taxBracketDisposable.Dispose(); }
+          taxacationList = mTaxacationEnumStringList;
+          if (taxacationList != null) { taxacationList.Dispose(); }
+          payeTaxFindingsList = mPAYETaxFindingsEnumStringList;
+          if (payeTaxFindingsList != null) { payeTaxFindingsList.Dispose(); }
+          incomeTaxReturnList = mIncomeTaxReturnYYEnumStringList;
+          if (incomeTaxReturnList != null) { incomeTaxReturnList.Dispose(); }
+          benefitGroupList = mDevRedHHBenfGrpEnumStringList;
+          if (benefitGroupList != null) { benefitGroupList.Dispose(); }
+          benefitRateList = mDevRedHHBenfRateEnumStringList;
+          if (benefitRateList != null) { benefitRateList.Dispose(); }
+          evaluationTargetList = mEvaluationTargetOfPaymentEnumStringList;
+          if (evaluationTargetList != null) { evaluationTargetList.Dispose(); }
+          communitySearchForm = mVCommunitySearchForm;
+          if (communitySearchForm != null) { communitySearchForm.Dispose(); }
+          taxOfficeSearchForm = mVTaxOfficeSearchForm;
+          if (taxOfficeSearchForm != null) { taxOfficeSearchForm.Dispose(); }
+          employeeSearchForm = mVEmployeeSearchForm;
+          if (employeeSearchForm != null) { employeeSearchForm.Dispose(); }
+          federalStateList = mFederalStateStringList;
+          if (federalStateList != null) { federalStateList.Dispose(); }
+          referenceDialog = mReferenceOkCancelDialog;
+          if (referenceDialog != null) { referenceDialog.Dispose(); }
+        }
+
+      
+          /// <summary>
+          /// Company selection is always allowed on this screen.
+          /// </summary>
+          public override bool IsCompanySelectionEnabled()
+        {
+            
+             
+                bool result = true;
+                
+                return result;
+           
+        }
+
+        public PersonnelStringLists.ChurchTaxEnumStringList GetChurchTaxEnumStringList()
+        {
+
+
+            
+             
+                PersonnelStringLists.ChurchTaxEnumStringList result = mChurchTaxEnumStringList;
+                
+                return result;
+           
+        }
+
+        public PersonnelStringLists.TaxBracketStringList GetTaxBracketStringList()
+        {
+
+
+            
+             
+                PersonnelStringLists.TaxBracketStringList result = mTaxBracketStringList;
+                
+                return result;
+           
+        }
+
+        public PersonnelStringLists.TaxacationEnumStringList GetTaxacationEnumStringList()
+        {
+
+
+            
+             
+                PersonnelStringLists.TaxacationEnumStringList result = mTaxacationEnumStringList;
+                
+                return result;
+           
+        }
+
+        public PersonnelStringLists.PAYETaxFindingsEnumStringList GetPAYETaxFindingsEnumStringList()
+        {
+
+
+            
+             
+                PersonnelStringLists.PAYETaxFindingsEnumStringList result = mPAYETaxFindingsEnumStringList;
+                
+                return result;
+           
+        }
+
+        public PersonnelStringLists.IncomeTaxReturnYYEnumStringList GetIncomeTaxReturnYYEnumStringList()
+        {
+
+
+            
+             
+                PersonnelStringLists.IncomeTaxReturnYYEnumStringList result = mIncomeTaxReturnYYEnumStringList;
+                
+                return result;
+           
+        }
+
+        public PersonnelStringLists.DevRedHHBenfGrpEnumStringList GetDevRedHHBenfGrpEnumStringList()
+        {
+
+
+            
+             
+                PersonnelStringLists.DevRedHHBenfGrpEnumStringList result = mDevRedHHBenfGrpEnumStringList;
+                
+                return result;
+           
+        }
+
+        public PersonnelStringLists.DevRedHHBenfRateEnumStringList GetDevRedHHBenfRateEnumStringList()
+        {
+
+
+            
+             
+                PersonnelStringLists.DevRedHHBenfRateEnumStringList result = mDevRedHHBenfRateEnumStringList;
+               
+                return result;
+           
+        }
+
+        public PersonnelStringLists.EvaluationTargetOfPaymentEnumStringList GetEvaluationTargetOfPaymentEnumStringList()
+        {
+
+            
+             
+                PersonnelStringLists.EvaluationTargetOfPaymentEnumStringList result = mEvaluationTargetOfPaymentEnumStringList;
+                
+                return result;
+           
+        }
+
+        public PForms.TVTaxOfficeSearchForm GetTaxOfficeSearchForm()
+        {
+
+
+            
+             
+                PForms.TVTaxOfficeSearchForm result = mVTaxOfficeSearchForm;
+                
+                return result;
+           
+        }
+
+        public PForms.TVCommunitySearchForm GetCommunitySearchForm()
+        {
+
+
+            
+             
+                PForms.TVCommunitySearchForm result = mVCommunitySearchForm;
+                
+                return result;
+           
+        }
+
+        public PForms.TVEmployeeSearchForm GetEmployeeSearchForm()
+        {
+
+
+            
+             
+                PForms.TVEmployeeSearchForm result = mVEmployeeSearchForm;
+               
+                return result;
+           
+        }
+
+      
+        /// <summary>
+        /// Takes ownership of both dates and disposes them on every path, including failures, so
+        /// callers must not use or dispose them afterwards. Copies are made first so the new list
+        /// gets its own instances.
+        /// </summary>
+        public PersonnelStringLists.FederalStateStringList GetFederalStateStringList(VDate firstDate, VDate secondDate)
+        {
+            try
+            {
+                try
+                {
+                    VDate t = new VDate(secondDate);
+                    VDate r;
+                    try
+                    {
+                        // If copying the first date fails, the second copy is released here,
+                        // because no list has taken ownership of it yet.
+                        r = new VDate(firstDate);
+                    }
+                    catch
+                    {
+                        t.Dispose();
+                        throw;
+                    }
+                    // Replaces the stored list without disposing the previous one. Callers who
+                    // call this repeatedly should dispose the list they got before.
+                    mFederalStateStringList = new PersonnelStringLists.FederalStateStringList(true, r, t);
+
+                    return mFederalStateStringList;
+                }
+                finally
+                {
+                    // The first date is disposed even when the list constructor throws. The second
+                    // date is disposed in the outer finally, so both are always released.
+                    if (firstDate != null) firstDate.Dispose();
+                }
+            }
+            finally
+            {
+                if (secondDate != null) secondDate.Dispose();
+            }
+        }
+
+        public bool IsHEEnabled()
+        {
+            bool b;
+            // The cast is only attempted when the state id matches. With no state or any other
+            // state, the result is false rather than an invalid cast.
+            if (((mState != null)) && mState.GetId() == "EETaxCBListState0")
+                b = ((EETaxCBListState)mState).IsValid();
+            else
+                b = false;
+           return b;
+        }
+
+        /// <summary>
+        /// Assumes the current state is an EETaxCBListState. With any other state the cast throws,
+        /// and with no state the call fails on null.
+        /// </summary>
+        public void StopExecuted()
+        {
+            ((EETaxCBListState)mState).StopCallback();
+        }
+
+        public void SetPersonnelnumber(int v)
+        {
+            mPersonnelnumber = v;
+        }
+    
+        public int GetPersonnelnumber()
+        {
+
+
+            
+             
+                int result = mPersonnelnumber;
+               
+                return result;
+           
+        }
+
+        // Öffnet einen Dialog zur meldung des Fehlers, wenn der Faktor größer als 1 ist
+        public void GetFactorError()
+        {
+            // The text demands a factor below one, so a factor exactly equal to one also gets this
+            // warning.
+            VarCom10.TVMessageDialog.MessageDlg("Faktor muss < 1 sein", MessageBoxIcon.Warning, MessageBoxButtons.OK, 0);
+
+        }
+
+        public PForms.TReferenceOkCancelDialog ReferenceOkCancelDialog()
+        {
+
+
+            
+             
+                // Each call disposes the previous dialog and builds a new one, so any reference
+                // handed out earlier no longer points to a usable dialog.
+                if ((mReferenceOkCancelDialog != null)) mReferenceOkCancelDialog.Dispose();
+                mReferenceOkCancelDialog = new PForms.TReferenceOkCancelDialog(this);
+                PForms.TReferenceOkCancelDialog result = mReferenceOkCancelDialog;
+                return result;
+           
+        }
+
+        /// <summary>
+        /// Returns the dialog from the last ReferenceOkCancelDialog call, or null if none has been
+        /// created yet. It does not create one.
+        /// </summary>
+        public PForms.TReferenceOkCancelDialog GetReferenceOkCancelDialog()
+        {
+
+
+            
+             
+                PForms.TReferenceOkCancelDialog result = mReferenceOkCancelDialog;
+                return result;
+           
+        }
+
+       
+        public bool IsViewLinkedHistory()
+        {
+
+
+            
+             
+                bool result = mViewLinkedHistory;
+                
+                return result;
+           
+        }
+
+        public void SetViewLinkedHistory(bool value)
+        {
+            mViewLinkedHistory = value;
+        }
+
+        
+        public bool IsViewLinkedAllHistory()
+        {
+
+            
+             
+                bool result = mViewLinkedAllHistory;
+                
+                return result;
+           
+        }
+
+        public void SetViewLinkedAllHistory(bool value)
+        {
+            mViewLinkedAllHistory = value;
+        }
+
+       
+        public bool IsViewLinked()
+        {
+            bool result;
+            // True when either flag is set; the two flags are not exclusive.
+            if (!mViewLinkedAllHistory && !mViewLinkedHistory)
+                result = false;
+            else
+                result = true;
+            return result;
+        }
+
+        public void GetEERootCB(ref EmployeeShort employee)
+        {
+            // Hands out a new copy built from the stored employee. The caller owns it and should
+            // dispose it, while the stored instance stays with this controller.
+            employee = new EmployeeShort(mEERootCB);
+        }
+
+        /// <summary>
+        /// Takes ownership of the argument, copies it into the stored employee and disposes it
+        /// afterwards, even if the copy fails. The caller must not use it after this call.
+        /// </summary>
+        public void SetEERootCB(EmployeeShort employee)
+        {
+            
+            
+            
+             
+                {
+                    try
+                    {
+                        // The stored instance is updated in place rather than replaced, so the
+                        // readonly field keeps the same object for the controller's whole
+                        // lifetime.
+                        mEERootCB.Assign(employee);
+                       
+                    }
+                    finally
+                    {
+                        if ((employee != null)) employee.Dispose();
+                    }
+                }
+           
+        }
+
+        /// <summary>
+        /// Nested finally blocks make sure the members, the base class, the stored employee and the
+        /// date are each released even when an earlier step throws. On the finalizer path only the
+        /// base class is told to clean up, because managed members may already be finalized.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    // The lists and dialogs are released before the base class, while the
+                    // controller is still intact.
+                    DisposeMembers();
+                }
+                finally
+                {
+                    try
+                    {
+                        base.Dispose(true);
+                    }
+                    finally
+                    {
+                        try
+                        {
+                            // The stored employee and the date are disposed only here, after the
+                            // base class, since both are readonly and were not released with the
+                            // other members.
+                            mEERootCB.Dispose();
+                        }
+                        finally
+                        {
+                            mVDate.Dispose();
+                        }
+                    }
+                }
+            }
+            else
+            {
+                base.Dispose(false);
+            }
+        }
+    }
+}
