@@ -30,6 +30,33 @@ namespace VEETax
         protected string mOidTaxOffice;
 
         /// <summary>
+        /// Creates the filter lists and fills the filter combo boxes with them; index 0 of each
+        /// is the "no restriction" entry.
+        /// </summary>
+        public EETaxCBListState(TVEETaxCBListFrame frame, EETaxController controller)
+        {
+            mFrame = frame;
+            mController = controller;
+            mGrid = frame.Grid;
+            mOidCommunity = "";
+            mOidTaxOffice = "";
+            mTaxBracketStringListForFilter = new TaxBracketStringList(true);
+            mTaxacationEnumStringListForFilter = new TaxacationEnumStringList(true);
+            mPAYETaxFindingsEnumStringListForFilter = new PAYETaxFindingsEnumStringList(true);
+            mIncomeTaxReturnYYEnumStringListForFilter = new IncomeTaxReturnYYEnumStringList(true);
+            mListDisplayStringListForFilter = new ListDisplayOfEmployeeEnumStringList();
+            mAssociationEEStringList = new TTntStringList(new string[] { "", "ja", "nein" });
+            mFrame.TaxBracketVComboBox.Items.AddRange(mTaxBracketStringListForFilter.Strings.ToArray());
+            mFrame.TaxacationVComboBox.Items.AddRange(mTaxacationEnumStringListForFilter.Strings.ToArray());
+            mFrame.PAYETaxFindingsVComboBox.Items.AddRange(mPAYETaxFindingsEnumStringListForFilter.Strings.ToArray());
+            mFrame.IncomeTaxReturnYYVComboBox.Items.AddRange(mIncomeTaxReturnYYEnumStringListForFilter.Strings.ToArray());
+            mFrame.AssociationEEVComboBox.Items.AddRange(mAssociationEEStringList.Strings.ToArray());
+            mFrame.ListDisplayForFilterVComboBox.Items.AddRange(mListDisplayStringListForFilter.Strings.ToArray());
+            mFrame.TPEmployeeExtendedFilterPanel1.SetCompany(mController.GetCurrentCompany().ObjectID);
+            ClearFilterFields();
+        }
+
+        /// <summary>
         /// Detaches frame and grid from this state before the string lists are disposed, so no
         /// callback reaches a disposed list.
         /// </summary>
@@ -255,7 +282,7 @@ namespace VEETax
         /// </summary>
         public override bool IsCompanySelectable()
         {
-            return mListType == StateType.TYPE_LIST;
+            return mListType == StateType.List;
         }
 
         public override bool IsDeleteable()
@@ -494,7 +521,7 @@ namespace VEETax
         public override void CheckValues()
         {
             // Border commuters are rejected outright before any other check.
-            if (mController.GetTaxacationEnumStringList().GetEnum(mGrid.GetCellValueAsString(22, mPos)) == TaxacationEnum.BORDER_COMMUTER)
+            if (mController.GetTaxacationEnumStringList().GetEnum(mGrid.GetCellValueAsString(22, mPos)) == TaxacationEnum.Grenzpendler)
             {
                 throw new VException("Priravio", "Steuerpflicht: Grenzpendler - nicht implementiert", 0);
             }
@@ -643,6 +670,34 @@ namespace VEETax
                 // at the end of the using block.
                 mController.SetEERootCB(new EmployeeShort(employee));
             }
+        }
+
+        /// <summary>
+        /// Entry or successor workflow: no tax record exists yet, so a new one is started and the
+        /// detail opens it (filled from the workflow there).
+        /// </summary>
+        protected internal void SetFromEntry()
+        {
+            try
+            {
+                Create();
+            } catch (VException ex)
+            {
+                mController.ShowException(ex);
+            }
+        }
+
+        /// <summary>
+        /// Runs the controller's community search form; GridDetailInvoked reads its result.
+        /// </summary>
+        protected void SearchCommunity(bool mustShow, string key)
+        {
+            mController.GetCommunitySearchForm().Search(mustShow, key);
+        }
+
+        protected void SearchTaxOffice(bool mustShow, string key)
+        {
+            mController.GetTaxOfficeSearchForm().Search(mustShow, key);
         }
 
         protected internal void SetFromModification()

@@ -32,6 +32,59 @@ namespace VEETax
         bool mViewLinkedAllHistory;
         readonly EmployeeShort mEERootCB;
 
+        /// <summary>
+        /// Creates the document form, the string lists, the search forms and the four states,
+        /// registers the states with their frames and navigation, and makes the callback list
+        /// current.
+        /// </summary>
+        public EETaxController()
+        {
+            mVDate = new VDate();
+            mEERootCB = new EmployeeShort();
+            mChurchTaxEnumStringList = new PersonnelStringLists.ChurchTaxEnumStringList();
+            mTaxBracketStringList = new PersonnelStringLists.TaxBracketStringList();
+            mTaxacationEnumStringList = new PersonnelStringLists.TaxacationEnumStringList();
+            mPAYETaxFindingsEnumStringList = new PersonnelStringLists.PAYETaxFindingsEnumStringList();
+            mIncomeTaxReturnYYEnumStringList = new PersonnelStringLists.IncomeTaxReturnYYEnumStringList();
+            mDevRedHHBenfGrpEnumStringList = new PersonnelStringLists.DevRedHHBenfGrpEnumStringList();
+            mDevRedHHBenfRateEnumStringList = new PersonnelStringLists.DevRedHHBenfRateEnumStringList();
+            mEvaluationTargetOfPaymentEnumStringList = new PersonnelStringLists.EvaluationTargetOfPaymentEnumStringList();
+            mVTaxOfficeSearchForm = new PForms.TVTaxOfficeSearchForm(this);
+            mVCommunitySearchForm = new PForms.TVCommunitySearchForm(this);
+            mVEmployeeSearchForm = new PForms.TVEmployeeSearchForm(this);
+
+            mForm = new TVEETaxForm(this);
+            SetVDocument(mForm);
+            EETaxCBListState cbListState = new EETaxCBListState(mForm.CBListFrame, this);
+            EETaxListState listState = new EETaxListState(mForm.ListFrame, this, cbListState);
+            EETaxDetailState detailState = new EETaxDetailState(mForm.DetailFrame, this, cbListState);
+            EETaxErrorListState errorListState = new EETaxErrorListState(mForm.DetailFrame, this);
+            detailState.SetEETaxErrorListState(errorListState);
+            AddState(cbListState, mForm.CBListFrame);
+            AddState(listState, mForm.ListFrame);
+            AddState(detailState, mForm.DetailFrame);
+            AddState(errorListState, null);
+            SetNavigation(cbListState, StateNavigation.NEXT_STATE, detailState);
+            SetNavigation(cbListState, StateNavigation.HISTORY_STATE, listState);
+            SetNavigation(listState, StateNavigation.NEXT_STATE, detailState);
+            SetState(cbListState);
+        }
+
+        /// <summary>
+        /// The detail shows the selected record of the list it is opened from; a record opened
+        /// from the history list is shown read-only.
+        /// </summary>
+        protected override void StateChanging(VBaseState from, VBaseState to)
+        {
+            EETaxDetailState detailState = to as EETaxDetailState;
+            DataSource<EETax, EmptyData> dataSource = from as DataSource<EETax, EmptyData>;
+            if (detailState != null && dataSource != null)
+            {
+                detailState.SetDataSource(dataSource);
+                detailState.SetListType(from is EETaxListState ? StateType.History : StateType.List);
+            }
+        }
+
 
         //{>>> Sorting.
 
@@ -368,6 +421,39 @@ namespace VEETax
         }
 
        
+        /// <summary>
+        /// Takes ownership of the date: its value is kept for SetmPos, the argument is disposed.
+        /// </summary>
+        public void SetmVDate(VDate date)
+        {
+            try
+            {
+                mVDate.Assign(date);
+            }
+            finally
+            {
+                if ((date != null)) date.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// The stored date itself, not a copy; the caller must not dispose it.
+        /// </summary>
+        public VDate GetmVDate()
+        {
+            return mVDate;
+        }
+
+        // Warnt, wenn das Gültig-ab-Datum in einen bereits journalisierten Zeitraum fällt.
+        // The arguments stay with the caller.
+        public void GetWarning(VDate validFrom, VDate journalizedUntil)
+        {
+            if (journalizedUntil != null && !journalizedUntil.IsEmpty() && validFrom != null && !(validFrom > journalizedUntil))
+            {
+                VarCom10.TVMessageDialog.MessageDlg("Gültig ab liegt im bereits journalisierten Zeitraum (bis " + journalizedUntil + ").", MessageBoxIcon.Warning, MessageBoxButtons.OK, 0);
+            }
+        }
+
         public bool IsViewLinkedHistory()
         {
 

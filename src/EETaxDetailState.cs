@@ -9,8 +9,6 @@ namespace VEETax
 
     using PersonnelBosEEWrapper;
 
-    using PersonnelCompassignmentWrapper;
-
     using PersonnelGlobalWrapper;
 
     using PersonnelGui;
@@ -600,7 +598,7 @@ namespace VEETax
                         {
                             eeMaster.Assign(
                                 PersonnelBosEEWrapper.EEMaster.GetObjectFromObjectId(
-                                    this.mFrame.PTopPanel1.GetEmployeeShort().GetObjectid(), VDate.MAXDATE, VDate.MAXDATE));
+                                    this.mFrame.PTopPanel1.GetEmployeeShort().GetObjectID(), VDate.MAXDATE, VDate.MAXDATE));
                         }
                         else
                         {
@@ -610,7 +608,7 @@ namespace VEETax
                             {
                                 eeMaster.Assign(
                                     EEMaster.GetObjectFromObjectId(
-                                        this.mEmployeeShort.GetObjectid(), dateFrom, this.mBo.GetValidUntil()));
+                                        this.mEmployeeShort.GetObjectID(), dateFrom, this.mBo.GetValidUntil()));
                             }
                         }
 

@@ -7,13 +7,10 @@ namespace VEETax {
     using System.Windows.Forms;
     using VarCom10;
     using PComponents;
-    using ForwardSoftware.Windows.Forms.SharedImageLists;
     using PersonnelGui;
     using BaseWrapper;
-    using PersonnelCompassignmentWrapper;
     using PersonnelBosEEWrapper;
     using PersonnelGlobalWrapper;
-    using FrameworkWrapper;
     using PersonnelStringLists;
     using PersonnelWrapper;
     /// <summary>
@@ -84,6 +81,17 @@ namespace VEETax {
         private IncomeTaxReturnYYEnumStringList mIncomeTaxReturnYYEnumStringListForFilter;
 
         private TTntStringList mAssociationEEStringList;
+
+        /// <summary>
+        /// The history is keyed by the row selected in the data source, the callback list.
+        /// </summary>
+        public EETaxListState(TVEETaxListFrame frame, EETaxController controller, DataSource<EETax, EmptyData> dataSource)
+        {
+            this.mFrame = frame;
+            this.mController = controller;
+            this.mGrid = frame.Grid;
+            this.mDataSource = dataSource;
+        }
 
         public override void Initialize()
         {
