@@ -18,7 +18,7 @@ namespace VarCom10
         public readonly ToolStripButton DetailButton = new ToolStripButton("Detail");
         public readonly ToolStripButton ListButton = new ToolStripButton("Liste");
         public readonly ToolStripButton SaveButton = new ToolStripButton("Speichern");
-        public readonly ToolStripButton CancelButton = new ToolStripButton("Abbrechen");
+        public readonly ToolStripButton CancelEditButton = new ToolStripButton("Abbrechen");
         public readonly ToolStripButton DeleteButton = new ToolStripButton("Löschen");
         public readonly ToolStripTextBox KeyDateTextBox = new ToolStripTextBox();
         public readonly ToolStripButton KeyDateButton = new ToolStripButton("wirksam zum Stichtag");
@@ -38,7 +38,7 @@ namespace VarCom10
             ToolBar.Items.AddRange(new ToolStripItem[] {
                 new ToolStripLabel("Firma"), CompanyComboBox, new ToolStripSeparator(),
                 SearchButton, NewButton, DetailButton, ListButton, new ToolStripSeparator(),
-                SaveButton, CancelButton, DeleteButton, new ToolStripSeparator(),
+                SaveButton, CancelEditButton, DeleteButton, new ToolStripSeparator(),
                 new ToolStripLabel("Stichtag"), KeyDateTextBox, KeyDateButton });
             mContent.Dock = DockStyle.Fill;
             Controls.Add(mContent);
@@ -54,7 +54,7 @@ namespace VarCom10
             DetailButton.Click += (s, e) => mController.NextPage();
             ListButton.Click += (s, e) => mController.Back();
             SaveButton.Click += (s, e) => mController.Save();
-            CancelButton.Click += (s, e) => mController.Cancel();
+            CancelEditButton.Click += (s, e) => mController.Cancel();
             DeleteButton.Click += (s, e) => mController.Delete();
             KeyDateButton.Click += (s, e) => KeyDateSelected();
         }
@@ -110,7 +110,7 @@ namespace VarCom10
             NewButton.Enabled = state != null && state.IsCreateable();
             DetailButton.Enabled = state != null && state.IsValid() && mController.GetNavigation(state, StateNavigation.NEXT_STATE) != null;
             ListButton.Enabled = mController.IsBackEnabled();
-            SaveButton.Enabled = CancelButton.Enabled = mController.IsSaveEnabled();
+            SaveButton.Enabled = CancelEditButton.Enabled = mController.IsSaveEnabled();
             DeleteButton.Enabled = state != null && state.IsDeleteable();
             KeyDateButton.Enabled = KeyDateTextBox.Enabled = list != null && list.GetListType() >= StateType.History;
         }
