@@ -402,7 +402,6 @@ namespace VEETax
             // PTopPanel1
             // 
             this.PTopPanel1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.PTopPanel1.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.PTopPanel1.KeyLabel = null;
             this.PTopPanel1.Left0 = 100;
             this.PTopPanel1.Location = new System.Drawing.Point(0, 0);
@@ -496,17 +495,11 @@ namespace VEETax
             this.LstkarteTabSheet.Size = new System.Drawing.Size(804, 444);
             this.LstkarteTabSheet.TabIndex = 0;
             this.LstkarteTabSheet.Text = "Lohnsteuerkarte";
-            this.LstkarteTabSheet.UseVisualStyleBackColor = true;
             // 
             // LohnsteuerkarteVLabel
             // 
-            this.LohnsteuerkarteVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.LohnsteuerkarteVLabel.AutoTruncate = false;
-            this.LohnsteuerkarteVLabel.CheckBox = null;
-            this.LohnsteuerkarteVLabel.FocusControl = null;
             this.LohnsteuerkarteVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             this.LohnsteuerkarteVLabel.Location = new System.Drawing.Point(8, 10);
-            this.LohnsteuerkarteVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.LohnsteuerkarteVLabel.Name = "LohnsteuerkarteVLabel";
             this.LohnsteuerkarteVLabel.Size = new System.Drawing.Size(360, 13);
             this.LohnsteuerkarteVLabel.TabIndex = 0;
@@ -515,13 +508,7 @@ namespace VEETax
             // 
             // TaxCardPresentedVLabel
             // 
-            this.TaxCardPresentedVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.TaxCardPresentedVLabel.AutoTruncate = false;
-            this.TaxCardPresentedVLabel.CheckBox = this.TaxCardPresentedVCheckBox;
-            this.TaxCardPresentedVLabel.FocusControl = this.TaxCardPresentedVCheckBox;
-            this.TaxCardPresentedVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.TaxCardPresentedVLabel.Location = new System.Drawing.Point(8, 38);
-            this.TaxCardPresentedVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.TaxCardPresentedVLabel.Name = "TaxCardPresentedVLabel";
             this.TaxCardPresentedVLabel.Size = new System.Drawing.Size(150, 13);
             this.TaxCardPresentedVLabel.TabIndex = 1;
@@ -534,20 +521,12 @@ namespace VEETax
             this.TaxCardPresentedVCheckBox.Name = "TaxCardPresentedVCheckBox";
             this.TaxCardPresentedVCheckBox.Size = new System.Drawing.Size(17, 17);
             this.TaxCardPresentedVCheckBox.TabIndex = 2;
-            this.TaxCardPresentedVCheckBox.UseVisualStyleBackColor = true;
-            this.TaxCardPresentedVCheckBox.VLabel = this.TaxCardPresentedVLabel;
             this.TaxCardPresentedVCheckBox.Click += new System.EventHandler(this.TaxCardPresentedVCheckBoxClick);
             this.TaxCardPresentedVCheckBox.CheckedChanged += new System.EventHandler(this.FieldChanged);
             // 
             // IssueYearTaxCardLabel
             // 
-            this.IssueYearTaxCardLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.IssueYearTaxCardLabel.AutoTruncate = false;
-            this.IssueYearTaxCardLabel.CheckBox = null;
-            this.IssueYearTaxCardLabel.FocusControl = this.IssueYearTaxCardVNumberField;
-            this.IssueYearTaxCardLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.IssueYearTaxCardLabel.Location = new System.Drawing.Point(8, 62);
-            this.IssueYearTaxCardLabel.Margin = new System.Windows.Forms.Padding(0);
             this.IssueYearTaxCardLabel.Name = "IssueYearTaxCardLabel";
             this.IssueYearTaxCardLabel.Size = new System.Drawing.Size(150, 13);
             this.IssueYearTaxCardLabel.TabIndex = 3;
@@ -557,15 +536,9 @@ namespace VEETax
             // IssueYearTaxCardVNumberField
             // 
             this.IssueYearTaxCardVNumberField.DecimalPlaces = 0;
-            this.IssueYearTaxCardVNumberField.EmptyValueAllowed = true;
             this.IssueYearTaxCardVNumberField.IntegerOnly = true;
             this.IssueYearTaxCardVNumberField.Location = new System.Drawing.Point(162, 58);
-            this.IssueYearTaxCardVNumberField.MinDigits = 0;
             this.IssueYearTaxCardVNumberField.Name = "IssueYearTaxCardVNumberField";
-            this.IssueYearTaxCardVNumberField.PositiveValuesOnly = true;
-            this.IssueYearTaxCardVNumberField.Required = false;
-            this.IssueYearTaxCardVNumberField.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
-            this.IssueYearTaxCardVNumberField.ShowThousandSeparator = false;
             this.IssueYearTaxCardVNumberField.ShowZero = false;
             this.IssueYearTaxCardVNumberField.Size = new System.Drawing.Size(50, 21);
             this.IssueYearTaxCardVNumberField.TabIndex = 4;
@@ -574,13 +547,7 @@ namespace VEETax
             // 
             // IssueDateTaxCardLabel
             // 
-            this.IssueDateTaxCardLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.IssueDateTaxCardLabel.AutoTruncate = false;
-            this.IssueDateTaxCardLabel.CheckBox = null;
-            this.IssueDateTaxCardLabel.FocusControl = this.IssueDateTaxCardVDateField;
-            this.IssueDateTaxCardLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.IssueDateTaxCardLabel.Location = new System.Drawing.Point(8, 86);
-            this.IssueDateTaxCardLabel.Margin = new System.Windows.Forms.Padding(0);
             this.IssueDateTaxCardLabel.Name = "IssueDateTaxCardLabel";
             this.IssueDateTaxCardLabel.Size = new System.Drawing.Size(150, 13);
             this.IssueDateTaxCardLabel.TabIndex = 5;
@@ -591,21 +558,13 @@ namespace VEETax
             // 
             this.IssueDateTaxCardVDateField.Location = new System.Drawing.Point(162, 82);
             this.IssueDateTaxCardVDateField.Name = "IssueDateTaxCardVDateField";
-            this.IssueDateTaxCardVDateField.Required = false;
-            this.IssueDateTaxCardVDateField.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.IssueDateTaxCardVDateField.Size = new System.Drawing.Size(81, 21);
             this.IssueDateTaxCardVDateField.TabIndex = 6;
             this.IssueDateTaxCardVDateField.TextChanged += new System.EventHandler(this.FieldChanged);
             // 
             // EntryDateTaxCardLabel
             // 
-            this.EntryDateTaxCardLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.EntryDateTaxCardLabel.AutoTruncate = false;
-            this.EntryDateTaxCardLabel.CheckBox = null;
-            this.EntryDateTaxCardLabel.FocusControl = this.EntryDateTaxCardVDateField;
-            this.EntryDateTaxCardLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.EntryDateTaxCardLabel.Location = new System.Drawing.Point(8, 110);
-            this.EntryDateTaxCardLabel.Margin = new System.Windows.Forms.Padding(0);
             this.EntryDateTaxCardLabel.Name = "EntryDateTaxCardLabel";
             this.EntryDateTaxCardLabel.Size = new System.Drawing.Size(150, 13);
             this.EntryDateTaxCardLabel.TabIndex = 7;
@@ -616,21 +575,13 @@ namespace VEETax
             // 
             this.EntryDateTaxCardVDateField.Location = new System.Drawing.Point(162, 106);
             this.EntryDateTaxCardVDateField.Name = "EntryDateTaxCardVDateField";
-            this.EntryDateTaxCardVDateField.Required = false;
-            this.EntryDateTaxCardVDateField.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.EntryDateTaxCardVDateField.Size = new System.Drawing.Size(81, 21);
             this.EntryDateTaxCardVDateField.TabIndex = 8;
             this.EntryDateTaxCardVDateField.TextChanged += new System.EventHandler(this.FieldChanged);
             // 
             // DateDeliveredLabel
             // 
-            this.DateDeliveredLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.DateDeliveredLabel.AutoTruncate = false;
-            this.DateDeliveredLabel.CheckBox = null;
-            this.DateDeliveredLabel.FocusControl = this.DateDeliveredVDateField;
-            this.DateDeliveredLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.DateDeliveredLabel.Location = new System.Drawing.Point(8, 134);
-            this.DateDeliveredLabel.Margin = new System.Windows.Forms.Padding(0);
             this.DateDeliveredLabel.Name = "DateDeliveredLabel";
             this.DateDeliveredLabel.Size = new System.Drawing.Size(150, 13);
             this.DateDeliveredLabel.TabIndex = 9;
@@ -641,21 +592,13 @@ namespace VEETax
             // 
             this.DateDeliveredVDateField.Location = new System.Drawing.Point(162, 130);
             this.DateDeliveredVDateField.Name = "DateDeliveredVDateField";
-            this.DateDeliveredVDateField.Required = false;
-            this.DateDeliveredVDateField.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.DateDeliveredVDateField.Size = new System.Drawing.Size(81, 21);
             this.DateDeliveredVDateField.TabIndex = 10;
             this.DateDeliveredVDateField.TextChanged += new System.EventHandler(this.FieldChanged);
             // 
             // DateReturnedLabel
             // 
-            this.DateReturnedLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.DateReturnedLabel.AutoTruncate = false;
-            this.DateReturnedLabel.CheckBox = null;
-            this.DateReturnedLabel.FocusControl = this.DateReturnedVDateField;
-            this.DateReturnedLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.DateReturnedLabel.Location = new System.Drawing.Point(8, 158);
-            this.DateReturnedLabel.Margin = new System.Windows.Forms.Padding(0);
             this.DateReturnedLabel.Name = "DateReturnedLabel";
             this.DateReturnedLabel.Size = new System.Drawing.Size(150, 13);
             this.DateReturnedLabel.TabIndex = 11;
@@ -666,21 +609,13 @@ namespace VEETax
             // 
             this.DateReturnedVDateField.Location = new System.Drawing.Point(162, 154);
             this.DateReturnedVDateField.Name = "DateReturnedVDateField";
-            this.DateReturnedVDateField.Required = false;
-            this.DateReturnedVDateField.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.DateReturnedVDateField.Size = new System.Drawing.Size(81, 21);
             this.DateReturnedVDateField.TabIndex = 12;
             this.DateReturnedVDateField.TextChanged += new System.EventHandler(this.FieldChanged);
             // 
             // CommunityVLabel
             // 
-            this.CommunityVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.CommunityVLabel.AutoTruncate = false;
-            this.CommunityVLabel.CheckBox = null;
-            this.CommunityVLabel.FocusControl = this.CommunityGeneralKeyVEdit;
-            this.CommunityVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.CommunityVLabel.Location = new System.Drawing.Point(8, 194);
-            this.CommunityVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.CommunityVLabel.Name = "CommunityVLabel";
             this.CommunityVLabel.Size = new System.Drawing.Size(150, 13);
             this.CommunityVLabel.TabIndex = 13;
@@ -691,8 +626,6 @@ namespace VEETax
             // 
             this.CommunityGeneralKeyVEdit.Location = new System.Drawing.Point(162, 190);
             this.CommunityGeneralKeyVEdit.Name = "CommunityGeneralKeyVEdit";
-            this.CommunityGeneralKeyVEdit.Required = false;
-            this.CommunityGeneralKeyVEdit.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.CommunityGeneralKeyVEdit.Size = new System.Drawing.Size(70, 21);
             this.CommunityGeneralKeyVEdit.TabIndex = 14;
             this.CommunityGeneralKeyVEdit.Leave += new System.EventHandler(this.CommunityGeneralKeyVEditLeave);
@@ -702,20 +635,13 @@ namespace VEETax
             // 
             this.CommunityVEditPanel.Location = new System.Drawing.Point(236, 190);
             this.CommunityVEditPanel.Name = "CommunityVEditPanel";
-            this.CommunityVEditPanel.Required = false;
-            this.CommunityVEditPanel.Size = new System.Drawing.Size(140, 21);
+            this.CommunityVEditPanel.Size = new System.Drawing.Size(180, 21);
             this.CommunityVEditPanel.TabIndex = 15;
             this.CommunityVEditPanel.ButtonClick += new System.EventHandler(this.CommunityVEditPanelButtonClick);
             // 
             // TaxOfficeVLabel
             // 
-            this.TaxOfficeVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.TaxOfficeVLabel.AutoTruncate = false;
-            this.TaxOfficeVLabel.CheckBox = null;
-            this.TaxOfficeVLabel.FocusControl = this.TaxOfficeKeyVEdit;
-            this.TaxOfficeVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.TaxOfficeVLabel.Location = new System.Drawing.Point(8, 218);
-            this.TaxOfficeVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.TaxOfficeVLabel.Name = "TaxOfficeVLabel";
             this.TaxOfficeVLabel.Size = new System.Drawing.Size(150, 13);
             this.TaxOfficeVLabel.TabIndex = 16;
@@ -726,8 +652,6 @@ namespace VEETax
             // 
             this.TaxOfficeKeyVEdit.Location = new System.Drawing.Point(162, 214);
             this.TaxOfficeKeyVEdit.Name = "TaxOfficeKeyVEdit";
-            this.TaxOfficeKeyVEdit.Required = false;
-            this.TaxOfficeKeyVEdit.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.TaxOfficeKeyVEdit.Size = new System.Drawing.Size(50, 21);
             this.TaxOfficeKeyVEdit.TabIndex = 17;
             this.TaxOfficeKeyVEdit.Leave += new System.EventHandler(this.TaxOfficeKeyVEditLeave);
@@ -737,20 +661,13 @@ namespace VEETax
             // 
             this.TaxOfficeVEditPanel.Location = new System.Drawing.Point(216, 214);
             this.TaxOfficeVEditPanel.Name = "TaxOfficeVEditPanel";
-            this.TaxOfficeVEditPanel.Required = false;
-            this.TaxOfficeVEditPanel.Size = new System.Drawing.Size(160, 21);
+            this.TaxOfficeVEditPanel.Size = new System.Drawing.Size(200, 21);
             this.TaxOfficeVEditPanel.TabIndex = 18;
             this.TaxOfficeVEditPanel.ButtonClick += new System.EventHandler(this.TaxOfficeVEditPanelButtonClick);
             // 
             // TinVLabel
             // 
-            this.TinVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.TinVLabel.AutoTruncate = false;
-            this.TinVLabel.CheckBox = null;
-            this.TinVLabel.FocusControl = this.TinVEdit;
-            this.TinVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.TinVLabel.Location = new System.Drawing.Point(8, 254);
-            this.TinVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.TinVLabel.Name = "TinVLabel";
             this.TinVLabel.Size = new System.Drawing.Size(150, 13);
             this.TinVLabel.TabIndex = 19;
@@ -761,21 +678,13 @@ namespace VEETax
             // 
             this.TinVEdit.Location = new System.Drawing.Point(162, 250);
             this.TinVEdit.Name = "TinVEdit";
-            this.TinVEdit.Required = false;
-            this.TinVEdit.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.TinVEdit.Size = new System.Drawing.Size(120, 21);
             this.TinVEdit.TabIndex = 20;
             this.TinVEdit.TextChanged += new System.EventHandler(this.FieldChanged);
             // 
             // EtinVLabel
             // 
-            this.EtinVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.EtinVLabel.AutoTruncate = false;
-            this.EtinVLabel.CheckBox = null;
-            this.EtinVLabel.FocusControl = this.EtinVEdit;
-            this.EtinVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.EtinVLabel.Location = new System.Drawing.Point(8, 278);
-            this.EtinVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.EtinVLabel.Name = "EtinVLabel";
             this.EtinVLabel.Size = new System.Drawing.Size(150, 13);
             this.EtinVLabel.TabIndex = 21;
@@ -787,21 +696,13 @@ namespace VEETax
             this.EtinVEdit.Location = new System.Drawing.Point(162, 274);
             this.EtinVEdit.Name = "EtinVEdit";
             this.EtinVEdit.ReadOnly = true;
-            this.EtinVEdit.Required = false;
-            this.EtinVEdit.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.EtinVEdit.Size = new System.Drawing.Size(214, 21);
             this.EtinVEdit.TabStop = false;
             this.EtinVEdit.TabIndex = 22;
             // 
             // NoElstamVLabel
             // 
-            this.NoElstamVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.NoElstamVLabel.AutoTruncate = false;
-            this.NoElstamVLabel.CheckBox = this.NoElstamVCheckBox;
-            this.NoElstamVLabel.FocusControl = this.NoElstamVCheckBox;
-            this.NoElstamVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.NoElstamVLabel.Location = new System.Drawing.Point(8, 314);
-            this.NoElstamVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.NoElstamVLabel.Name = "NoElstamVLabel";
             this.NoElstamVLabel.Size = new System.Drawing.Size(150, 13);
             this.NoElstamVLabel.TabIndex = 23;
@@ -814,19 +715,11 @@ namespace VEETax
             this.NoElstamVCheckBox.Name = "NoElstamVCheckBox";
             this.NoElstamVCheckBox.Size = new System.Drawing.Size(17, 17);
             this.NoElstamVCheckBox.TabIndex = 24;
-            this.NoElstamVCheckBox.UseVisualStyleBackColor = true;
-            this.NoElstamVCheckBox.VLabel = this.NoElstamVLabel;
             this.NoElstamVCheckBox.CheckedChanged += new System.EventHandler(this.FieldChanged);
             // 
             // ReregisterVLabel
             // 
-            this.ReregisterVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.ReregisterVLabel.AutoTruncate = false;
-            this.ReregisterVLabel.CheckBox = this.ReregisterVCheckBox;
-            this.ReregisterVLabel.FocusControl = this.ReregisterVCheckBox;
-            this.ReregisterVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.ReregisterVLabel.Location = new System.Drawing.Point(8, 338);
-            this.ReregisterVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.ReregisterVLabel.Name = "ReregisterVLabel";
             this.ReregisterVLabel.Size = new System.Drawing.Size(150, 13);
             this.ReregisterVLabel.TabIndex = 25;
@@ -839,19 +732,11 @@ namespace VEETax
             this.ReregisterVCheckBox.Name = "ReregisterVCheckBox";
             this.ReregisterVCheckBox.Size = new System.Drawing.Size(17, 17);
             this.ReregisterVCheckBox.TabIndex = 26;
-            this.ReregisterVCheckBox.UseVisualStyleBackColor = true;
-            this.ReregisterVCheckBox.VLabel = this.ReregisterVLabel;
             this.ReregisterVCheckBox.CheckedChanged += new System.EventHandler(this.FieldChanged);
             // 
             // SidelineEmployerVLabel
             // 
-            this.SidelineEmployerVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.SidelineEmployerVLabel.AutoTruncate = false;
-            this.SidelineEmployerVLabel.CheckBox = this.SidelineEmployerVCheckBox;
-            this.SidelineEmployerVLabel.FocusControl = this.SidelineEmployerVCheckBox;
-            this.SidelineEmployerVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.SidelineEmployerVLabel.Location = new System.Drawing.Point(380, 38);
-            this.SidelineEmployerVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.SidelineEmployerVLabel.Name = "SidelineEmployerVLabel";
             this.SidelineEmployerVLabel.Size = new System.Drawing.Size(180, 13);
             this.SidelineEmployerVLabel.TabIndex = 27;
@@ -864,20 +749,12 @@ namespace VEETax
             this.SidelineEmployerVCheckBox.Name = "SidelineEmployerVCheckBox";
             this.SidelineEmployerVCheckBox.Size = new System.Drawing.Size(17, 17);
             this.SidelineEmployerVCheckBox.TabIndex = 28;
-            this.SidelineEmployerVCheckBox.UseVisualStyleBackColor = true;
-            this.SidelineEmployerVCheckBox.VLabel = this.SidelineEmployerVLabel;
             this.SidelineEmployerVCheckBox.Click += new System.EventHandler(this.SidelineEmployerVCheckBoxClick);
             this.SidelineEmployerVCheckBox.CheckedChanged += new System.EventHandler(this.FieldChanged);
             // 
             // TaxBracketVLabel
             // 
-            this.TaxBracketVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.TaxBracketVLabel.AutoTruncate = false;
-            this.TaxBracketVLabel.CheckBox = null;
-            this.TaxBracketVLabel.FocusControl = this.TaxBracketVNumberField;
-            this.TaxBracketVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.TaxBracketVLabel.Location = new System.Drawing.Point(380, 62);
-            this.TaxBracketVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.TaxBracketVLabel.Name = "TaxBracketVLabel";
             this.TaxBracketVLabel.Size = new System.Drawing.Size(180, 13);
             this.TaxBracketVLabel.TabIndex = 29;
@@ -887,15 +764,9 @@ namespace VEETax
             // TaxBracketVNumberField
             // 
             this.TaxBracketVNumberField.DecimalPlaces = 0;
-            this.TaxBracketVNumberField.EmptyValueAllowed = true;
             this.TaxBracketVNumberField.IntegerOnly = true;
             this.TaxBracketVNumberField.Location = new System.Drawing.Point(564, 58);
-            this.TaxBracketVNumberField.MinDigits = 0;
             this.TaxBracketVNumberField.Name = "TaxBracketVNumberField";
-            this.TaxBracketVNumberField.PositiveValuesOnly = true;
-            this.TaxBracketVNumberField.Required = false;
-            this.TaxBracketVNumberField.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
-            this.TaxBracketVNumberField.ShowThousandSeparator = false;
             this.TaxBracketVNumberField.ShowZero = false;
             this.TaxBracketVNumberField.Size = new System.Drawing.Size(30, 21);
             this.TaxBracketVNumberField.TabIndex = 30;
@@ -905,35 +776,17 @@ namespace VEETax
             // 
             // TaxBracketComboBox
             // 
-            this.TaxBracketComboBox.AdditionalColor = System.Drawing.SystemColors.Info;
-            this.TaxBracketComboBox.Delimiter = '|';
-            this.TaxBracketComboBox.DropDownColumns = 1;
             this.TaxBracketComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.TaxBracketComboBox.Font = new System.Drawing.Font("Tahoma", 8.25F);
-            this.TaxBracketComboBox.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.TaxBracketComboBox.ItemHeight = 13;
-            this.TaxBracketComboBox.ItemIndex = -1;
-            this.TaxBracketComboBox.LicenseCode = null;
             this.TaxBracketComboBox.Location = new System.Drawing.Point(600, 58);
             this.TaxBracketComboBox.Name = "TaxBracketComboBox";
-            this.TaxBracketComboBox.OldIndex = 0;
-            this.TaxBracketComboBox.Required = false;
-            this.TaxBracketComboBox.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.TaxBracketComboBox.Size = new System.Drawing.Size(60, 21);
             this.TaxBracketComboBox.TabIndex = 31;
-            this.TaxBracketComboBox.VItems = null;
             this.TaxBracketComboBox.SelectedIndexChanged += new System.EventHandler(this.TaxBracketComboBoxSelectedIndexChanged);
             this.TaxBracketComboBox.SelectedIndexChanged += new System.EventHandler(this.FieldChanged);
             // 
             // PercentageSplitVLabel
             // 
-            this.PercentageSplitVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.PercentageSplitVLabel.AutoTruncate = false;
-            this.PercentageSplitVLabel.CheckBox = null;
-            this.PercentageSplitVLabel.FocusControl = this.PercentageSplitVNumberField;
-            this.PercentageSplitVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.PercentageSplitVLabel.Location = new System.Drawing.Point(380, 86);
-            this.PercentageSplitVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.PercentageSplitVLabel.Name = "PercentageSplitVLabel";
             this.PercentageSplitVLabel.Size = new System.Drawing.Size(180, 13);
             this.PercentageSplitVLabel.TabIndex = 32;
@@ -943,15 +796,9 @@ namespace VEETax
             // PercentageSplitVNumberField
             // 
             this.PercentageSplitVNumberField.DecimalPlaces = 3;
-            this.PercentageSplitVNumberField.EmptyValueAllowed = true;
             this.PercentageSplitVNumberField.IntegerOnly = false;
             this.PercentageSplitVNumberField.Location = new System.Drawing.Point(564, 82);
-            this.PercentageSplitVNumberField.MinDigits = 0;
             this.PercentageSplitVNumberField.Name = "PercentageSplitVNumberField";
-            this.PercentageSplitVNumberField.PositiveValuesOnly = true;
-            this.PercentageSplitVNumberField.Required = false;
-            this.PercentageSplitVNumberField.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
-            this.PercentageSplitVNumberField.ShowThousandSeparator = false;
             this.PercentageSplitVNumberField.ShowZero = false;
             this.PercentageSplitVNumberField.Size = new System.Drawing.Size(70, 21);
             this.PercentageSplitVNumberField.TabIndex = 33;
@@ -961,13 +808,7 @@ namespace VEETax
             // 
             // ChildReliefVLabel
             // 
-            this.ChildReliefVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.ChildReliefVLabel.AutoTruncate = false;
-            this.ChildReliefVLabel.CheckBox = null;
-            this.ChildReliefVLabel.FocusControl = this.ChildReliefVNumberField;
-            this.ChildReliefVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.ChildReliefVLabel.Location = new System.Drawing.Point(380, 110);
-            this.ChildReliefVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.ChildReliefVLabel.Name = "ChildReliefVLabel";
             this.ChildReliefVLabel.Size = new System.Drawing.Size(180, 13);
             this.ChildReliefVLabel.TabIndex = 34;
@@ -977,15 +818,9 @@ namespace VEETax
             // ChildReliefVNumberField
             // 
             this.ChildReliefVNumberField.DecimalPlaces = 1;
-            this.ChildReliefVNumberField.EmptyValueAllowed = true;
             this.ChildReliefVNumberField.IntegerOnly = false;
             this.ChildReliefVNumberField.Location = new System.Drawing.Point(564, 106);
-            this.ChildReliefVNumberField.MinDigits = 0;
             this.ChildReliefVNumberField.Name = "ChildReliefVNumberField";
-            this.ChildReliefVNumberField.PositiveValuesOnly = true;
-            this.ChildReliefVNumberField.Required = false;
-            this.ChildReliefVNumberField.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
-            this.ChildReliefVNumberField.ShowThousandSeparator = false;
             this.ChildReliefVNumberField.ShowZero = false;
             this.ChildReliefVNumberField.Size = new System.Drawing.Size(50, 21);
             this.ChildReliefVNumberField.TabIndex = 35;
@@ -994,13 +829,7 @@ namespace VEETax
             // 
             // ChurchTaxEmployeeVLabel
             // 
-            this.ChurchTaxEmployeeVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.ChurchTaxEmployeeVLabel.AutoTruncate = false;
-            this.ChurchTaxEmployeeVLabel.CheckBox = null;
-            this.ChurchTaxEmployeeVLabel.FocusControl = this.ChurchTaxComboBox;
-            this.ChurchTaxEmployeeVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.ChurchTaxEmployeeVLabel.Location = new System.Drawing.Point(380, 134);
-            this.ChurchTaxEmployeeVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.ChurchTaxEmployeeVLabel.Name = "ChurchTaxEmployeeVLabel";
             this.ChurchTaxEmployeeVLabel.Size = new System.Drawing.Size(180, 13);
             this.ChurchTaxEmployeeVLabel.TabIndex = 36;
@@ -1009,34 +838,16 @@ namespace VEETax
             // 
             // ChurchTaxComboBox
             // 
-            this.ChurchTaxComboBox.AdditionalColor = System.Drawing.SystemColors.Info;
-            this.ChurchTaxComboBox.Delimiter = '|';
-            this.ChurchTaxComboBox.DropDownColumns = 1;
             this.ChurchTaxComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.ChurchTaxComboBox.Font = new System.Drawing.Font("Tahoma", 8.25F);
-            this.ChurchTaxComboBox.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.ChurchTaxComboBox.ItemHeight = 13;
-            this.ChurchTaxComboBox.ItemIndex = -1;
-            this.ChurchTaxComboBox.LicenseCode = null;
             this.ChurchTaxComboBox.Location = new System.Drawing.Point(564, 130);
             this.ChurchTaxComboBox.Name = "ChurchTaxComboBox";
-            this.ChurchTaxComboBox.OldIndex = 0;
-            this.ChurchTaxComboBox.Required = false;
-            this.ChurchTaxComboBox.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.ChurchTaxComboBox.Size = new System.Drawing.Size(170, 21);
             this.ChurchTaxComboBox.TabIndex = 37;
-            this.ChurchTaxComboBox.VItems = null;
             this.ChurchTaxComboBox.SelectedIndexChanged += new System.EventHandler(this.FieldChanged);
             // 
             // ChurchTaxSpouseVLabel
             // 
-            this.ChurchTaxSpouseVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.ChurchTaxSpouseVLabel.AutoTruncate = false;
-            this.ChurchTaxSpouseVLabel.CheckBox = null;
-            this.ChurchTaxSpouseVLabel.FocusControl = this.ChurchTaxSpouseComboBox;
-            this.ChurchTaxSpouseVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.ChurchTaxSpouseVLabel.Location = new System.Drawing.Point(380, 158);
-            this.ChurchTaxSpouseVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.ChurchTaxSpouseVLabel.Name = "ChurchTaxSpouseVLabel";
             this.ChurchTaxSpouseVLabel.Size = new System.Drawing.Size(180, 13);
             this.ChurchTaxSpouseVLabel.TabIndex = 38;
@@ -1045,34 +856,16 @@ namespace VEETax
             // 
             // ChurchTaxSpouseComboBox
             // 
-            this.ChurchTaxSpouseComboBox.AdditionalColor = System.Drawing.SystemColors.Info;
-            this.ChurchTaxSpouseComboBox.Delimiter = '|';
-            this.ChurchTaxSpouseComboBox.DropDownColumns = 1;
             this.ChurchTaxSpouseComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.ChurchTaxSpouseComboBox.Font = new System.Drawing.Font("Tahoma", 8.25F);
-            this.ChurchTaxSpouseComboBox.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.ChurchTaxSpouseComboBox.ItemHeight = 13;
-            this.ChurchTaxSpouseComboBox.ItemIndex = -1;
-            this.ChurchTaxSpouseComboBox.LicenseCode = null;
             this.ChurchTaxSpouseComboBox.Location = new System.Drawing.Point(564, 154);
             this.ChurchTaxSpouseComboBox.Name = "ChurchTaxSpouseComboBox";
-            this.ChurchTaxSpouseComboBox.OldIndex = 0;
-            this.ChurchTaxSpouseComboBox.Required = false;
-            this.ChurchTaxSpouseComboBox.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.ChurchTaxSpouseComboBox.Size = new System.Drawing.Size(170, 21);
             this.ChurchTaxSpouseComboBox.TabIndex = 39;
-            this.ChurchTaxSpouseComboBox.VItems = null;
             this.ChurchTaxSpouseComboBox.SelectedIndexChanged += new System.EventHandler(this.FieldChanged);
             // 
             // FreeAllowanceYYVLabel
             // 
-            this.FreeAllowanceYYVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.FreeAllowanceYYVLabel.AutoTruncate = false;
-            this.FreeAllowanceYYVLabel.CheckBox = null;
-            this.FreeAllowanceYYVLabel.FocusControl = this.FreeAllowanceYYVNumberField;
-            this.FreeAllowanceYYVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.FreeAllowanceYYVLabel.Location = new System.Drawing.Point(380, 194);
-            this.FreeAllowanceYYVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.FreeAllowanceYYVLabel.Name = "FreeAllowanceYYVLabel";
             this.FreeAllowanceYYVLabel.Size = new System.Drawing.Size(180, 13);
             this.FreeAllowanceYYVLabel.TabIndex = 40;
@@ -1082,15 +875,9 @@ namespace VEETax
             // FreeAllowanceYYVNumberField
             // 
             this.FreeAllowanceYYVNumberField.DecimalPlaces = 2;
-            this.FreeAllowanceYYVNumberField.EmptyValueAllowed = true;
             this.FreeAllowanceYYVNumberField.IntegerOnly = false;
             this.FreeAllowanceYYVNumberField.Location = new System.Drawing.Point(564, 190);
-            this.FreeAllowanceYYVNumberField.MinDigits = 0;
             this.FreeAllowanceYYVNumberField.Name = "FreeAllowanceYYVNumberField";
-            this.FreeAllowanceYYVNumberField.PositiveValuesOnly = true;
-            this.FreeAllowanceYYVNumberField.Required = false;
-            this.FreeAllowanceYYVNumberField.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
-            this.FreeAllowanceYYVNumberField.ShowThousandSeparator = false;
             this.FreeAllowanceYYVNumberField.ShowZero = false;
             this.FreeAllowanceYYVNumberField.Size = new System.Drawing.Size(90, 21);
             this.FreeAllowanceYYVNumberField.TabIndex = 41;
@@ -1099,13 +886,7 @@ namespace VEETax
             // 
             // FreeAllowanceMMVLabel
             // 
-            this.FreeAllowanceMMVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.FreeAllowanceMMVLabel.AutoTruncate = false;
-            this.FreeAllowanceMMVLabel.CheckBox = null;
-            this.FreeAllowanceMMVLabel.FocusControl = this.FreeAllowanceMMVNumberField;
-            this.FreeAllowanceMMVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.FreeAllowanceMMVLabel.Location = new System.Drawing.Point(380, 218);
-            this.FreeAllowanceMMVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.FreeAllowanceMMVLabel.Name = "FreeAllowanceMMVLabel";
             this.FreeAllowanceMMVLabel.Size = new System.Drawing.Size(180, 13);
             this.FreeAllowanceMMVLabel.TabIndex = 42;
@@ -1115,15 +896,9 @@ namespace VEETax
             // FreeAllowanceMMVNumberField
             // 
             this.FreeAllowanceMMVNumberField.DecimalPlaces = 2;
-            this.FreeAllowanceMMVNumberField.EmptyValueAllowed = true;
             this.FreeAllowanceMMVNumberField.IntegerOnly = false;
             this.FreeAllowanceMMVNumberField.Location = new System.Drawing.Point(564, 214);
-            this.FreeAllowanceMMVNumberField.MinDigits = 0;
             this.FreeAllowanceMMVNumberField.Name = "FreeAllowanceMMVNumberField";
-            this.FreeAllowanceMMVNumberField.PositiveValuesOnly = true;
-            this.FreeAllowanceMMVNumberField.Required = false;
-            this.FreeAllowanceMMVNumberField.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
-            this.FreeAllowanceMMVNumberField.ShowThousandSeparator = false;
             this.FreeAllowanceMMVNumberField.ShowZero = false;
             this.FreeAllowanceMMVNumberField.Size = new System.Drawing.Size(90, 21);
             this.FreeAllowanceMMVNumberField.TabIndex = 43;
@@ -1132,13 +907,7 @@ namespace VEETax
             // 
             // FreeAllowanceWeeklyVLabel
             // 
-            this.FreeAllowanceWeeklyVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.FreeAllowanceWeeklyVLabel.AutoTruncate = false;
-            this.FreeAllowanceWeeklyVLabel.CheckBox = null;
-            this.FreeAllowanceWeeklyVLabel.FocusControl = this.FreeAllowanceWeeklyVNumberField;
-            this.FreeAllowanceWeeklyVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.FreeAllowanceWeeklyVLabel.Location = new System.Drawing.Point(380, 242);
-            this.FreeAllowanceWeeklyVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.FreeAllowanceWeeklyVLabel.Name = "FreeAllowanceWeeklyVLabel";
             this.FreeAllowanceWeeklyVLabel.Size = new System.Drawing.Size(180, 13);
             this.FreeAllowanceWeeklyVLabel.TabIndex = 44;
@@ -1148,15 +917,9 @@ namespace VEETax
             // FreeAllowanceWeeklyVNumberField
             // 
             this.FreeAllowanceWeeklyVNumberField.DecimalPlaces = 2;
-            this.FreeAllowanceWeeklyVNumberField.EmptyValueAllowed = true;
             this.FreeAllowanceWeeklyVNumberField.IntegerOnly = false;
             this.FreeAllowanceWeeklyVNumberField.Location = new System.Drawing.Point(564, 238);
-            this.FreeAllowanceWeeklyVNumberField.MinDigits = 0;
             this.FreeAllowanceWeeklyVNumberField.Name = "FreeAllowanceWeeklyVNumberField";
-            this.FreeAllowanceWeeklyVNumberField.PositiveValuesOnly = true;
-            this.FreeAllowanceWeeklyVNumberField.Required = false;
-            this.FreeAllowanceWeeklyVNumberField.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
-            this.FreeAllowanceWeeklyVNumberField.ShowThousandSeparator = false;
             this.FreeAllowanceWeeklyVNumberField.ShowZero = false;
             this.FreeAllowanceWeeklyVNumberField.Size = new System.Drawing.Size(90, 21);
             this.FreeAllowanceWeeklyVNumberField.TabIndex = 45;
@@ -1165,13 +928,7 @@ namespace VEETax
             // 
             // FreeAllowanceDailyVLabel
             // 
-            this.FreeAllowanceDailyVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.FreeAllowanceDailyVLabel.AutoTruncate = false;
-            this.FreeAllowanceDailyVLabel.CheckBox = null;
-            this.FreeAllowanceDailyVLabel.FocusControl = this.FreeAllowanceDailyVNumberField;
-            this.FreeAllowanceDailyVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.FreeAllowanceDailyVLabel.Location = new System.Drawing.Point(380, 266);
-            this.FreeAllowanceDailyVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.FreeAllowanceDailyVLabel.Name = "FreeAllowanceDailyVLabel";
             this.FreeAllowanceDailyVLabel.Size = new System.Drawing.Size(180, 13);
             this.FreeAllowanceDailyVLabel.TabIndex = 46;
@@ -1181,15 +938,9 @@ namespace VEETax
             // FreeAllowanceDailyVNumberField
             // 
             this.FreeAllowanceDailyVNumberField.DecimalPlaces = 2;
-            this.FreeAllowanceDailyVNumberField.EmptyValueAllowed = true;
             this.FreeAllowanceDailyVNumberField.IntegerOnly = false;
             this.FreeAllowanceDailyVNumberField.Location = new System.Drawing.Point(564, 262);
-            this.FreeAllowanceDailyVNumberField.MinDigits = 0;
             this.FreeAllowanceDailyVNumberField.Name = "FreeAllowanceDailyVNumberField";
-            this.FreeAllowanceDailyVNumberField.PositiveValuesOnly = true;
-            this.FreeAllowanceDailyVNumberField.Required = false;
-            this.FreeAllowanceDailyVNumberField.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
-            this.FreeAllowanceDailyVNumberField.ShowThousandSeparator = false;
             this.FreeAllowanceDailyVNumberField.ShowZero = false;
             this.FreeAllowanceDailyVNumberField.Size = new System.Drawing.Size(90, 21);
             this.FreeAllowanceDailyVNumberField.TabIndex = 47;
@@ -1198,13 +949,7 @@ namespace VEETax
             // 
             // AddAmountYYVLabel
             // 
-            this.AddAmountYYVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.AddAmountYYVLabel.AutoTruncate = false;
-            this.AddAmountYYVLabel.CheckBox = null;
-            this.AddAmountYYVLabel.FocusControl = this.AddAmountYYVNumberField;
-            this.AddAmountYYVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.AddAmountYYVLabel.Location = new System.Drawing.Point(380, 302);
-            this.AddAmountYYVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.AddAmountYYVLabel.Name = "AddAmountYYVLabel";
             this.AddAmountYYVLabel.Size = new System.Drawing.Size(180, 13);
             this.AddAmountYYVLabel.TabIndex = 48;
@@ -1214,15 +959,9 @@ namespace VEETax
             // AddAmountYYVNumberField
             // 
             this.AddAmountYYVNumberField.DecimalPlaces = 2;
-            this.AddAmountYYVNumberField.EmptyValueAllowed = true;
             this.AddAmountYYVNumberField.IntegerOnly = false;
             this.AddAmountYYVNumberField.Location = new System.Drawing.Point(564, 298);
-            this.AddAmountYYVNumberField.MinDigits = 0;
             this.AddAmountYYVNumberField.Name = "AddAmountYYVNumberField";
-            this.AddAmountYYVNumberField.PositiveValuesOnly = true;
-            this.AddAmountYYVNumberField.Required = false;
-            this.AddAmountYYVNumberField.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
-            this.AddAmountYYVNumberField.ShowThousandSeparator = false;
             this.AddAmountYYVNumberField.ShowZero = false;
             this.AddAmountYYVNumberField.Size = new System.Drawing.Size(90, 21);
             this.AddAmountYYVNumberField.TabIndex = 49;
@@ -1231,13 +970,7 @@ namespace VEETax
             // 
             // AddAmountMMVLabel
             // 
-            this.AddAmountMMVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.AddAmountMMVLabel.AutoTruncate = false;
-            this.AddAmountMMVLabel.CheckBox = null;
-            this.AddAmountMMVLabel.FocusControl = this.AddAmountMMVNumberField;
-            this.AddAmountMMVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.AddAmountMMVLabel.Location = new System.Drawing.Point(380, 326);
-            this.AddAmountMMVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.AddAmountMMVLabel.Name = "AddAmountMMVLabel";
             this.AddAmountMMVLabel.Size = new System.Drawing.Size(180, 13);
             this.AddAmountMMVLabel.TabIndex = 50;
@@ -1247,15 +980,9 @@ namespace VEETax
             // AddAmountMMVNumberField
             // 
             this.AddAmountMMVNumberField.DecimalPlaces = 2;
-            this.AddAmountMMVNumberField.EmptyValueAllowed = true;
             this.AddAmountMMVNumberField.IntegerOnly = false;
             this.AddAmountMMVNumberField.Location = new System.Drawing.Point(564, 322);
-            this.AddAmountMMVNumberField.MinDigits = 0;
             this.AddAmountMMVNumberField.Name = "AddAmountMMVNumberField";
-            this.AddAmountMMVNumberField.PositiveValuesOnly = true;
-            this.AddAmountMMVNumberField.Required = false;
-            this.AddAmountMMVNumberField.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
-            this.AddAmountMMVNumberField.ShowThousandSeparator = false;
             this.AddAmountMMVNumberField.ShowZero = false;
             this.AddAmountMMVNumberField.Size = new System.Drawing.Size(90, 21);
             this.AddAmountMMVNumberField.TabIndex = 51;
@@ -1264,13 +991,7 @@ namespace VEETax
             // 
             // AddAmountWeeklyVLabel
             // 
-            this.AddAmountWeeklyVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.AddAmountWeeklyVLabel.AutoTruncate = false;
-            this.AddAmountWeeklyVLabel.CheckBox = null;
-            this.AddAmountWeeklyVLabel.FocusControl = this.AddAmountWeeklyVNumberField;
-            this.AddAmountWeeklyVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.AddAmountWeeklyVLabel.Location = new System.Drawing.Point(380, 350);
-            this.AddAmountWeeklyVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.AddAmountWeeklyVLabel.Name = "AddAmountWeeklyVLabel";
             this.AddAmountWeeklyVLabel.Size = new System.Drawing.Size(180, 13);
             this.AddAmountWeeklyVLabel.TabIndex = 52;
@@ -1280,15 +1001,9 @@ namespace VEETax
             // AddAmountWeeklyVNumberField
             // 
             this.AddAmountWeeklyVNumberField.DecimalPlaces = 2;
-            this.AddAmountWeeklyVNumberField.EmptyValueAllowed = true;
             this.AddAmountWeeklyVNumberField.IntegerOnly = false;
             this.AddAmountWeeklyVNumberField.Location = new System.Drawing.Point(564, 346);
-            this.AddAmountWeeklyVNumberField.MinDigits = 0;
             this.AddAmountWeeklyVNumberField.Name = "AddAmountWeeklyVNumberField";
-            this.AddAmountWeeklyVNumberField.PositiveValuesOnly = true;
-            this.AddAmountWeeklyVNumberField.Required = false;
-            this.AddAmountWeeklyVNumberField.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
-            this.AddAmountWeeklyVNumberField.ShowThousandSeparator = false;
             this.AddAmountWeeklyVNumberField.ShowZero = false;
             this.AddAmountWeeklyVNumberField.Size = new System.Drawing.Size(90, 21);
             this.AddAmountWeeklyVNumberField.TabIndex = 53;
@@ -1297,13 +1012,7 @@ namespace VEETax
             // 
             // AddAmountDailyVLabel
             // 
-            this.AddAmountDailyVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.AddAmountDailyVLabel.AutoTruncate = false;
-            this.AddAmountDailyVLabel.CheckBox = null;
-            this.AddAmountDailyVLabel.FocusControl = this.AddAmountDailyVNumberField;
-            this.AddAmountDailyVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.AddAmountDailyVLabel.Location = new System.Drawing.Point(380, 374);
-            this.AddAmountDailyVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.AddAmountDailyVLabel.Name = "AddAmountDailyVLabel";
             this.AddAmountDailyVLabel.Size = new System.Drawing.Size(180, 13);
             this.AddAmountDailyVLabel.TabIndex = 54;
@@ -1313,15 +1022,9 @@ namespace VEETax
             // AddAmountDailyVNumberField
             // 
             this.AddAmountDailyVNumberField.DecimalPlaces = 2;
-            this.AddAmountDailyVNumberField.EmptyValueAllowed = true;
             this.AddAmountDailyVNumberField.IntegerOnly = false;
             this.AddAmountDailyVNumberField.Location = new System.Drawing.Point(564, 370);
-            this.AddAmountDailyVNumberField.MinDigits = 0;
             this.AddAmountDailyVNumberField.Name = "AddAmountDailyVNumberField";
-            this.AddAmountDailyVNumberField.PositiveValuesOnly = true;
-            this.AddAmountDailyVNumberField.Required = false;
-            this.AddAmountDailyVNumberField.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
-            this.AddAmountDailyVNumberField.ShowThousandSeparator = false;
             this.AddAmountDailyVNumberField.ShowZero = false;
             this.AddAmountDailyVNumberField.Size = new System.Drawing.Size(90, 21);
             this.AddAmountDailyVNumberField.TabIndex = 55;
@@ -1377,17 +1080,10 @@ namespace VEETax
             this.TaxDeductionTabSheet.Size = new System.Drawing.Size(804, 444);
             this.TaxDeductionTabSheet.TabIndex = 1;
             this.TaxDeductionTabSheet.Text = "Steuerabzug";
-            this.TaxDeductionTabSheet.UseVisualStyleBackColor = true;
             // 
             // TaxacationVLabel
             // 
-            this.TaxacationVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.TaxacationVLabel.AutoTruncate = false;
-            this.TaxacationVLabel.CheckBox = null;
-            this.TaxacationVLabel.FocusControl = this.TaxacationComboBox;
-            this.TaxacationVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.TaxacationVLabel.Location = new System.Drawing.Point(8, 16);
-            this.TaxacationVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.TaxacationVLabel.Name = "TaxacationVLabel";
             this.TaxacationVLabel.Size = new System.Drawing.Size(172, 13);
             this.TaxacationVLabel.TabIndex = 0;
@@ -1396,35 +1092,17 @@ namespace VEETax
             // 
             // TaxacationComboBox
             // 
-            this.TaxacationComboBox.AdditionalColor = System.Drawing.SystemColors.Info;
-            this.TaxacationComboBox.Delimiter = '|';
-            this.TaxacationComboBox.DropDownColumns = 1;
             this.TaxacationComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.TaxacationComboBox.Font = new System.Drawing.Font("Tahoma", 8.25F);
-            this.TaxacationComboBox.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.TaxacationComboBox.ItemHeight = 13;
-            this.TaxacationComboBox.ItemIndex = -1;
-            this.TaxacationComboBox.LicenseCode = null;
             this.TaxacationComboBox.Location = new System.Drawing.Point(184, 12);
             this.TaxacationComboBox.Name = "TaxacationComboBox";
-            this.TaxacationComboBox.OldIndex = 0;
-            this.TaxacationComboBox.Required = false;
-            this.TaxacationComboBox.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.TaxacationComboBox.Size = new System.Drawing.Size(170, 21);
             this.TaxacationComboBox.TabIndex = 1;
-            this.TaxacationComboBox.VItems = null;
             this.TaxacationComboBox.SelectedIndexChanged += new System.EventHandler(this.TaxacationComboBoxSelectedIndexChanged);
             this.TaxacationComboBox.SelectedIndexChanged += new System.EventHandler(this.FieldChanged);
             // 
             // TaxOfSwitzerlandVLabel
             // 
-            this.TaxOfSwitzerlandVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.TaxOfSwitzerlandVLabel.AutoTruncate = false;
-            this.TaxOfSwitzerlandVLabel.CheckBox = null;
-            this.TaxOfSwitzerlandVLabel.FocusControl = this.TaxOfSwitzerlandVNumberField;
-            this.TaxOfSwitzerlandVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.TaxOfSwitzerlandVLabel.Location = new System.Drawing.Point(8, 40);
-            this.TaxOfSwitzerlandVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.TaxOfSwitzerlandVLabel.Name = "TaxOfSwitzerlandVLabel";
             this.TaxOfSwitzerlandVLabel.Size = new System.Drawing.Size(172, 13);
             this.TaxOfSwitzerlandVLabel.TabIndex = 2;
@@ -1434,15 +1112,9 @@ namespace VEETax
             // TaxOfSwitzerlandVNumberField
             // 
             this.TaxOfSwitzerlandVNumberField.DecimalPlaces = 2;
-            this.TaxOfSwitzerlandVNumberField.EmptyValueAllowed = true;
             this.TaxOfSwitzerlandVNumberField.IntegerOnly = false;
             this.TaxOfSwitzerlandVNumberField.Location = new System.Drawing.Point(184, 36);
-            this.TaxOfSwitzerlandVNumberField.MinDigits = 0;
             this.TaxOfSwitzerlandVNumberField.Name = "TaxOfSwitzerlandVNumberField";
-            this.TaxOfSwitzerlandVNumberField.PositiveValuesOnly = true;
-            this.TaxOfSwitzerlandVNumberField.Required = false;
-            this.TaxOfSwitzerlandVNumberField.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
-            this.TaxOfSwitzerlandVNumberField.ShowThousandSeparator = false;
             this.TaxOfSwitzerlandVNumberField.ShowZero = false;
             this.TaxOfSwitzerlandVNumberField.Size = new System.Drawing.Size(70, 21);
             this.TaxOfSwitzerlandVNumberField.TabIndex = 3;
@@ -1451,13 +1123,7 @@ namespace VEETax
             // 
             // PayeTaxFindingsVLabel
             // 
-            this.PayeTaxFindingsVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.PayeTaxFindingsVLabel.AutoTruncate = false;
-            this.PayeTaxFindingsVLabel.CheckBox = null;
-            this.PayeTaxFindingsVLabel.FocusControl = this.PayeTaxFindingsComboBox;
-            this.PayeTaxFindingsVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.PayeTaxFindingsVLabel.Location = new System.Drawing.Point(8, 64);
-            this.PayeTaxFindingsVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.PayeTaxFindingsVLabel.Name = "PayeTaxFindingsVLabel";
             this.PayeTaxFindingsVLabel.Size = new System.Drawing.Size(172, 13);
             this.PayeTaxFindingsVLabel.TabIndex = 4;
@@ -1466,34 +1132,16 @@ namespace VEETax
             // 
             // PayeTaxFindingsComboBox
             // 
-            this.PayeTaxFindingsComboBox.AdditionalColor = System.Drawing.SystemColors.Info;
-            this.PayeTaxFindingsComboBox.Delimiter = '|';
-            this.PayeTaxFindingsComboBox.DropDownColumns = 1;
             this.PayeTaxFindingsComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.PayeTaxFindingsComboBox.Font = new System.Drawing.Font("Tahoma", 8.25F);
-            this.PayeTaxFindingsComboBox.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.PayeTaxFindingsComboBox.ItemHeight = 13;
-            this.PayeTaxFindingsComboBox.ItemIndex = -1;
-            this.PayeTaxFindingsComboBox.LicenseCode = null;
             this.PayeTaxFindingsComboBox.Location = new System.Drawing.Point(184, 60);
             this.PayeTaxFindingsComboBox.Name = "PayeTaxFindingsComboBox";
-            this.PayeTaxFindingsComboBox.OldIndex = 0;
-            this.PayeTaxFindingsComboBox.Required = false;
-            this.PayeTaxFindingsComboBox.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.PayeTaxFindingsComboBox.Size = new System.Drawing.Size(170, 21);
             this.PayeTaxFindingsComboBox.TabIndex = 5;
-            this.PayeTaxFindingsComboBox.VItems = null;
             this.PayeTaxFindingsComboBox.SelectedIndexChanged += new System.EventHandler(this.FieldChanged);
             // 
             // IncomeTaxReturnYYVLabel
             // 
-            this.IncomeTaxReturnYYVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.IncomeTaxReturnYYVLabel.AutoTruncate = false;
-            this.IncomeTaxReturnYYVLabel.CheckBox = null;
-            this.IncomeTaxReturnYYVLabel.FocusControl = this.IncomeTaxReturnYYComboBox;
-            this.IncomeTaxReturnYYVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.IncomeTaxReturnYYVLabel.Location = new System.Drawing.Point(8, 88);
-            this.IncomeTaxReturnYYVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.IncomeTaxReturnYYVLabel.Name = "IncomeTaxReturnYYVLabel";
             this.IncomeTaxReturnYYVLabel.Size = new System.Drawing.Size(172, 13);
             this.IncomeTaxReturnYYVLabel.TabIndex = 6;
@@ -1502,34 +1150,16 @@ namespace VEETax
             // 
             // IncomeTaxReturnYYComboBox
             // 
-            this.IncomeTaxReturnYYComboBox.AdditionalColor = System.Drawing.SystemColors.Info;
-            this.IncomeTaxReturnYYComboBox.Delimiter = '|';
-            this.IncomeTaxReturnYYComboBox.DropDownColumns = 1;
             this.IncomeTaxReturnYYComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.IncomeTaxReturnYYComboBox.Font = new System.Drawing.Font("Tahoma", 8.25F);
-            this.IncomeTaxReturnYYComboBox.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.IncomeTaxReturnYYComboBox.ItemHeight = 13;
-            this.IncomeTaxReturnYYComboBox.ItemIndex = -1;
-            this.IncomeTaxReturnYYComboBox.LicenseCode = null;
             this.IncomeTaxReturnYYComboBox.Location = new System.Drawing.Point(184, 84);
             this.IncomeTaxReturnYYComboBox.Name = "IncomeTaxReturnYYComboBox";
-            this.IncomeTaxReturnYYComboBox.OldIndex = 0;
-            this.IncomeTaxReturnYYComboBox.Required = false;
-            this.IncomeTaxReturnYYComboBox.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.IncomeTaxReturnYYComboBox.Size = new System.Drawing.Size(170, 21);
             this.IncomeTaxReturnYYComboBox.TabIndex = 7;
-            this.IncomeTaxReturnYYComboBox.VItems = null;
             this.IncomeTaxReturnYYComboBox.SelectedIndexChanged += new System.EventHandler(this.FieldChanged);
             // 
             // PayeTaxVLabel
             // 
-            this.PayeTaxVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.PayeTaxVLabel.AutoTruncate = false;
-            this.PayeTaxVLabel.CheckBox = this.PayeTaxCheckBox;
-            this.PayeTaxVLabel.FocusControl = this.PayeTaxCheckBox;
-            this.PayeTaxVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.PayeTaxVLabel.Location = new System.Drawing.Point(8, 124);
-            this.PayeTaxVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.PayeTaxVLabel.Name = "PayeTaxVLabel";
             this.PayeTaxVLabel.Size = new System.Drawing.Size(172, 13);
             this.PayeTaxVLabel.TabIndex = 8;
@@ -1542,19 +1172,11 @@ namespace VEETax
             this.PayeTaxCheckBox.Name = "PayeTaxCheckBox";
             this.PayeTaxCheckBox.Size = new System.Drawing.Size(17, 17);
             this.PayeTaxCheckBox.TabIndex = 9;
-            this.PayeTaxCheckBox.UseVisualStyleBackColor = true;
-            this.PayeTaxCheckBox.VLabel = this.PayeTaxVLabel;
             this.PayeTaxCheckBox.CheckedChanged += new System.EventHandler(this.FieldChanged);
             // 
             // ChurchTaxVLabel
             // 
-            this.ChurchTaxVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.ChurchTaxVLabel.AutoTruncate = false;
-            this.ChurchTaxVLabel.CheckBox = this.ChurchTaxCheckBox;
-            this.ChurchTaxVLabel.FocusControl = this.ChurchTaxCheckBox;
-            this.ChurchTaxVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.ChurchTaxVLabel.Location = new System.Drawing.Point(8, 148);
-            this.ChurchTaxVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.ChurchTaxVLabel.Name = "ChurchTaxVLabel";
             this.ChurchTaxVLabel.Size = new System.Drawing.Size(172, 13);
             this.ChurchTaxVLabel.TabIndex = 10;
@@ -1567,19 +1189,11 @@ namespace VEETax
             this.ChurchTaxCheckBox.Name = "ChurchTaxCheckBox";
             this.ChurchTaxCheckBox.Size = new System.Drawing.Size(17, 17);
             this.ChurchTaxCheckBox.TabIndex = 11;
-            this.ChurchTaxCheckBox.UseVisualStyleBackColor = true;
-            this.ChurchTaxCheckBox.VLabel = this.ChurchTaxVLabel;
             this.ChurchTaxCheckBox.CheckedChanged += new System.EventHandler(this.FieldChanged);
             // 
             // SolidarityChargeVLabel
             // 
-            this.SolidarityChargeVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.SolidarityChargeVLabel.AutoTruncate = false;
-            this.SolidarityChargeVLabel.CheckBox = this.SolidarityChargeCheckBox;
-            this.SolidarityChargeVLabel.FocusControl = this.SolidarityChargeCheckBox;
-            this.SolidarityChargeVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.SolidarityChargeVLabel.Location = new System.Drawing.Point(8, 172);
-            this.SolidarityChargeVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.SolidarityChargeVLabel.Name = "SolidarityChargeVLabel";
             this.SolidarityChargeVLabel.Size = new System.Drawing.Size(172, 13);
             this.SolidarityChargeVLabel.TabIndex = 12;
@@ -1592,19 +1206,11 @@ namespace VEETax
             this.SolidarityChargeCheckBox.Name = "SolidarityChargeCheckBox";
             this.SolidarityChargeCheckBox.Size = new System.Drawing.Size(17, 17);
             this.SolidarityChargeCheckBox.TabIndex = 13;
-            this.SolidarityChargeCheckBox.UseVisualStyleBackColor = true;
-            this.SolidarityChargeCheckBox.VLabel = this.SolidarityChargeVLabel;
             this.SolidarityChargeCheckBox.CheckedChanged += new System.EventHandler(this.FieldChanged);
             // 
             // ChurchTaxDomicileVLabel
             // 
-            this.ChurchTaxDomicileVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.ChurchTaxDomicileVLabel.AutoTruncate = false;
-            this.ChurchTaxDomicileVLabel.CheckBox = this.ChurchTaxDomicileVCheckBox;
-            this.ChurchTaxDomicileVLabel.FocusControl = this.ChurchTaxDomicileVCheckBox;
-            this.ChurchTaxDomicileVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.ChurchTaxDomicileVLabel.Location = new System.Drawing.Point(8, 196);
-            this.ChurchTaxDomicileVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.ChurchTaxDomicileVLabel.Name = "ChurchTaxDomicileVLabel";
             this.ChurchTaxDomicileVLabel.Size = new System.Drawing.Size(172, 13);
             this.ChurchTaxDomicileVLabel.TabIndex = 14;
@@ -1617,19 +1223,11 @@ namespace VEETax
             this.ChurchTaxDomicileVCheckBox.Name = "ChurchTaxDomicileVCheckBox";
             this.ChurchTaxDomicileVCheckBox.Size = new System.Drawing.Size(17, 17);
             this.ChurchTaxDomicileVCheckBox.TabIndex = 15;
-            this.ChurchTaxDomicileVCheckBox.UseVisualStyleBackColor = true;
-            this.ChurchTaxDomicileVCheckBox.VLabel = this.ChurchTaxDomicileVLabel;
             this.ChurchTaxDomicileVCheckBox.CheckedChanged += new System.EventHandler(this.FieldChanged);
             // 
             // AssociationEEVLabel
             // 
-            this.AssociationEEVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.AssociationEEVLabel.AutoTruncate = false;
-            this.AssociationEEVLabel.CheckBox = this.AssociationEECheckBox;
-            this.AssociationEEVLabel.FocusControl = this.AssociationEECheckBox;
-            this.AssociationEEVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.AssociationEEVLabel.Location = new System.Drawing.Point(8, 220);
-            this.AssociationEEVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.AssociationEEVLabel.Name = "AssociationEEVLabel";
             this.AssociationEEVLabel.Size = new System.Drawing.Size(172, 13);
             this.AssociationEEVLabel.TabIndex = 16;
@@ -1642,19 +1240,11 @@ namespace VEETax
             this.AssociationEECheckBox.Name = "AssociationEECheckBox";
             this.AssociationEECheckBox.Size = new System.Drawing.Size(17, 17);
             this.AssociationEECheckBox.TabIndex = 17;
-            this.AssociationEECheckBox.UseVisualStyleBackColor = true;
-            this.AssociationEECheckBox.VLabel = this.AssociationEEVLabel;
             this.AssociationEECheckBox.CheckedChanged += new System.EventHandler(this.FieldChanged);
             // 
             // FederalStateVLabel
             // 
-            this.FederalStateVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.FederalStateVLabel.AutoTruncate = false;
-            this.FederalStateVLabel.CheckBox = null;
-            this.FederalStateVLabel.FocusControl = this.FederalStateVComboBox;
-            this.FederalStateVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.FederalStateVLabel.Location = new System.Drawing.Point(8, 256);
-            this.FederalStateVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.FederalStateVLabel.Name = "FederalStateVLabel";
             this.FederalStateVLabel.Size = new System.Drawing.Size(172, 13);
             this.FederalStateVLabel.TabIndex = 18;
@@ -1663,34 +1253,16 @@ namespace VEETax
             // 
             // FederalStateVComboBox
             // 
-            this.FederalStateVComboBox.AdditionalColor = System.Drawing.SystemColors.Info;
-            this.FederalStateVComboBox.Delimiter = '|';
-            this.FederalStateVComboBox.DropDownColumns = 1;
             this.FederalStateVComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.FederalStateVComboBox.Font = new System.Drawing.Font("Tahoma", 8.25F);
-            this.FederalStateVComboBox.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.FederalStateVComboBox.ItemHeight = 13;
-            this.FederalStateVComboBox.ItemIndex = -1;
-            this.FederalStateVComboBox.LicenseCode = null;
             this.FederalStateVComboBox.Location = new System.Drawing.Point(184, 252);
             this.FederalStateVComboBox.Name = "FederalStateVComboBox";
-            this.FederalStateVComboBox.OldIndex = 0;
-            this.FederalStateVComboBox.Required = false;
-            this.FederalStateVComboBox.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.FederalStateVComboBox.Size = new System.Drawing.Size(170, 21);
             this.FederalStateVComboBox.TabIndex = 19;
-            this.FederalStateVComboBox.VItems = null;
             this.FederalStateVComboBox.SelectedIndexChanged += new System.EventHandler(this.FieldChanged);
             // 
             // DevRedHHBenfGrpVLabel
             // 
-            this.DevRedHHBenfGrpVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.DevRedHHBenfGrpVLabel.AutoTruncate = false;
-            this.DevRedHHBenfGrpVLabel.CheckBox = null;
-            this.DevRedHHBenfGrpVLabel.FocusControl = this.DevRedHHBenfGrpComboBox;
-            this.DevRedHHBenfGrpVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.DevRedHHBenfGrpVLabel.Location = new System.Drawing.Point(380, 16);
-            this.DevRedHHBenfGrpVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.DevRedHHBenfGrpVLabel.Name = "DevRedHHBenfGrpVLabel";
             this.DevRedHHBenfGrpVLabel.Size = new System.Drawing.Size(180, 13);
             this.DevRedHHBenfGrpVLabel.TabIndex = 20;
@@ -1699,34 +1271,16 @@ namespace VEETax
             // 
             // DevRedHHBenfGrpComboBox
             // 
-            this.DevRedHHBenfGrpComboBox.AdditionalColor = System.Drawing.SystemColors.Info;
-            this.DevRedHHBenfGrpComboBox.Delimiter = '|';
-            this.DevRedHHBenfGrpComboBox.DropDownColumns = 1;
             this.DevRedHHBenfGrpComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.DevRedHHBenfGrpComboBox.Font = new System.Drawing.Font("Tahoma", 8.25F);
-            this.DevRedHHBenfGrpComboBox.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.DevRedHHBenfGrpComboBox.ItemHeight = 13;
-            this.DevRedHHBenfGrpComboBox.ItemIndex = -1;
-            this.DevRedHHBenfGrpComboBox.LicenseCode = null;
             this.DevRedHHBenfGrpComboBox.Location = new System.Drawing.Point(564, 12);
             this.DevRedHHBenfGrpComboBox.Name = "DevRedHHBenfGrpComboBox";
-            this.DevRedHHBenfGrpComboBox.OldIndex = 0;
-            this.DevRedHHBenfGrpComboBox.Required = false;
-            this.DevRedHHBenfGrpComboBox.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.DevRedHHBenfGrpComboBox.Size = new System.Drawing.Size(170, 21);
             this.DevRedHHBenfGrpComboBox.TabIndex = 21;
-            this.DevRedHHBenfGrpComboBox.VItems = null;
             this.DevRedHHBenfGrpComboBox.SelectedIndexChanged += new System.EventHandler(this.FieldChanged);
             // 
             // DevRedHHBenfRateVLabel
             // 
-            this.DevRedHHBenfRateVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.DevRedHHBenfRateVLabel.AutoTruncate = false;
-            this.DevRedHHBenfRateVLabel.CheckBox = null;
-            this.DevRedHHBenfRateVLabel.FocusControl = this.DevRedHHBenfRateComboBox;
-            this.DevRedHHBenfRateVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.DevRedHHBenfRateVLabel.Location = new System.Drawing.Point(380, 40);
-            this.DevRedHHBenfRateVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.DevRedHHBenfRateVLabel.Name = "DevRedHHBenfRateVLabel";
             this.DevRedHHBenfRateVLabel.Size = new System.Drawing.Size(180, 13);
             this.DevRedHHBenfRateVLabel.TabIndex = 22;
@@ -1735,34 +1289,16 @@ namespace VEETax
             // 
             // DevRedHHBenfRateComboBox
             // 
-            this.DevRedHHBenfRateComboBox.AdditionalColor = System.Drawing.SystemColors.Info;
-            this.DevRedHHBenfRateComboBox.Delimiter = '|';
-            this.DevRedHHBenfRateComboBox.DropDownColumns = 1;
             this.DevRedHHBenfRateComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.DevRedHHBenfRateComboBox.Font = new System.Drawing.Font("Tahoma", 8.25F);
-            this.DevRedHHBenfRateComboBox.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.DevRedHHBenfRateComboBox.ItemHeight = 13;
-            this.DevRedHHBenfRateComboBox.ItemIndex = -1;
-            this.DevRedHHBenfRateComboBox.LicenseCode = null;
             this.DevRedHHBenfRateComboBox.Location = new System.Drawing.Point(564, 36);
             this.DevRedHHBenfRateComboBox.Name = "DevRedHHBenfRateComboBox";
-            this.DevRedHHBenfRateComboBox.OldIndex = 0;
-            this.DevRedHHBenfRateComboBox.Required = false;
-            this.DevRedHHBenfRateComboBox.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.DevRedHHBenfRateComboBox.Size = new System.Drawing.Size(170, 21);
             this.DevRedHHBenfRateComboBox.TabIndex = 23;
-            this.DevRedHHBenfRateComboBox.VItems = null;
             this.DevRedHHBenfRateComboBox.SelectedIndexChanged += new System.EventHandler(this.FieldChanged);
             // 
             // EvaluationTargetOfPaymentVLabel
             // 
-            this.EvaluationTargetOfPaymentVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.EvaluationTargetOfPaymentVLabel.AutoTruncate = false;
-            this.EvaluationTargetOfPaymentVLabel.CheckBox = null;
-            this.EvaluationTargetOfPaymentVLabel.FocusControl = this.EvaluationTargetOfPaymentVComboBox;
-            this.EvaluationTargetOfPaymentVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.EvaluationTargetOfPaymentVLabel.Location = new System.Drawing.Point(380, 64);
-            this.EvaluationTargetOfPaymentVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.EvaluationTargetOfPaymentVLabel.Name = "EvaluationTargetOfPaymentVLabel";
             this.EvaluationTargetOfPaymentVLabel.Size = new System.Drawing.Size(180, 13);
             this.EvaluationTargetOfPaymentVLabel.TabIndex = 24;
@@ -1771,34 +1307,16 @@ namespace VEETax
             // 
             // EvaluationTargetOfPaymentVComboBox
             // 
-            this.EvaluationTargetOfPaymentVComboBox.AdditionalColor = System.Drawing.SystemColors.Info;
-            this.EvaluationTargetOfPaymentVComboBox.Delimiter = '|';
-            this.EvaluationTargetOfPaymentVComboBox.DropDownColumns = 1;
             this.EvaluationTargetOfPaymentVComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.EvaluationTargetOfPaymentVComboBox.Font = new System.Drawing.Font("Tahoma", 8.25F);
-            this.EvaluationTargetOfPaymentVComboBox.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.EvaluationTargetOfPaymentVComboBox.ItemHeight = 13;
-            this.EvaluationTargetOfPaymentVComboBox.ItemIndex = -1;
-            this.EvaluationTargetOfPaymentVComboBox.LicenseCode = null;
             this.EvaluationTargetOfPaymentVComboBox.Location = new System.Drawing.Point(564, 60);
             this.EvaluationTargetOfPaymentVComboBox.Name = "EvaluationTargetOfPaymentVComboBox";
-            this.EvaluationTargetOfPaymentVComboBox.OldIndex = 0;
-            this.EvaluationTargetOfPaymentVComboBox.Required = false;
-            this.EvaluationTargetOfPaymentVComboBox.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.EvaluationTargetOfPaymentVComboBox.Size = new System.Drawing.Size(170, 21);
             this.EvaluationTargetOfPaymentVComboBox.TabIndex = 25;
-            this.EvaluationTargetOfPaymentVComboBox.VItems = null;
             this.EvaluationTargetOfPaymentVComboBox.SelectedIndexChanged += new System.EventHandler(this.FieldChanged);
             // 
             // MonthlyEarningsVLabel
             // 
-            this.MonthlyEarningsVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.MonthlyEarningsVLabel.AutoTruncate = false;
-            this.MonthlyEarningsVLabel.CheckBox = null;
-            this.MonthlyEarningsVLabel.FocusControl = this.MonthlyEarningsVNumberField;
-            this.MonthlyEarningsVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.MonthlyEarningsVLabel.Location = new System.Drawing.Point(380, 88);
-            this.MonthlyEarningsVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.MonthlyEarningsVLabel.Name = "MonthlyEarningsVLabel";
             this.MonthlyEarningsVLabel.Size = new System.Drawing.Size(180, 13);
             this.MonthlyEarningsVLabel.TabIndex = 26;
@@ -1808,15 +1326,9 @@ namespace VEETax
             // MonthlyEarningsVNumberField
             // 
             this.MonthlyEarningsVNumberField.DecimalPlaces = 2;
-            this.MonthlyEarningsVNumberField.EmptyValueAllowed = true;
             this.MonthlyEarningsVNumberField.IntegerOnly = false;
             this.MonthlyEarningsVNumberField.Location = new System.Drawing.Point(564, 84);
-            this.MonthlyEarningsVNumberField.MinDigits = 0;
             this.MonthlyEarningsVNumberField.Name = "MonthlyEarningsVNumberField";
-            this.MonthlyEarningsVNumberField.PositiveValuesOnly = true;
-            this.MonthlyEarningsVNumberField.Required = false;
-            this.MonthlyEarningsVNumberField.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
-            this.MonthlyEarningsVNumberField.ShowThousandSeparator = false;
             this.MonthlyEarningsVNumberField.ShowZero = false;
             this.MonthlyEarningsVNumberField.Size = new System.Drawing.Size(90, 21);
             this.MonthlyEarningsVNumberField.TabIndex = 27;
@@ -1825,13 +1337,7 @@ namespace VEETax
             // 
             // ChurchTaxDeductionVLabel
             // 
-            this.ChurchTaxDeductionVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.ChurchTaxDeductionVLabel.AutoTruncate = false;
-            this.ChurchTaxDeductionVLabel.CheckBox = this.ChurchTaxDeductionVCheckBox;
-            this.ChurchTaxDeductionVLabel.FocusControl = this.ChurchTaxDeductionVCheckBox;
-            this.ChurchTaxDeductionVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.ChurchTaxDeductionVLabel.Location = new System.Drawing.Point(380, 124);
-            this.ChurchTaxDeductionVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.ChurchTaxDeductionVLabel.Name = "ChurchTaxDeductionVLabel";
             this.ChurchTaxDeductionVLabel.Size = new System.Drawing.Size(180, 13);
             this.ChurchTaxDeductionVLabel.TabIndex = 28;
@@ -1844,19 +1350,11 @@ namespace VEETax
             this.ChurchTaxDeductionVCheckBox.Name = "ChurchTaxDeductionVCheckBox";
             this.ChurchTaxDeductionVCheckBox.Size = new System.Drawing.Size(17, 17);
             this.ChurchTaxDeductionVCheckBox.TabIndex = 29;
-            this.ChurchTaxDeductionVCheckBox.UseVisualStyleBackColor = true;
-            this.ChurchTaxDeductionVCheckBox.VLabel = this.ChurchTaxDeductionVLabel;
             this.ChurchTaxDeductionVCheckBox.CheckedChanged += new System.EventHandler(this.FieldChanged);
             // 
             // ComputationOfUnderpaymentIncomeTaxVLabel
             // 
-            this.ComputationOfUnderpaymentIncomeTaxVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.ComputationOfUnderpaymentIncomeTaxVLabel.AutoTruncate = false;
-            this.ComputationOfUnderpaymentIncomeTaxVLabel.CheckBox = this.ComputationOfUnderpaymentIncomeTaxVCheckBox;
-            this.ComputationOfUnderpaymentIncomeTaxVLabel.FocusControl = this.ComputationOfUnderpaymentIncomeTaxVCheckBox;
-            this.ComputationOfUnderpaymentIncomeTaxVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.ComputationOfUnderpaymentIncomeTaxVLabel.Location = new System.Drawing.Point(380, 148);
-            this.ComputationOfUnderpaymentIncomeTaxVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.ComputationOfUnderpaymentIncomeTaxVLabel.Name = "ComputationOfUnderpaymentIncomeTaxVLabel";
             this.ComputationOfUnderpaymentIncomeTaxVLabel.Size = new System.Drawing.Size(180, 13);
             this.ComputationOfUnderpaymentIncomeTaxVLabel.TabIndex = 30;
@@ -1869,19 +1367,11 @@ namespace VEETax
             this.ComputationOfUnderpaymentIncomeTaxVCheckBox.Name = "ComputationOfUnderpaymentIncomeTaxVCheckBox";
             this.ComputationOfUnderpaymentIncomeTaxVCheckBox.Size = new System.Drawing.Size(17, 17);
             this.ComputationOfUnderpaymentIncomeTaxVCheckBox.TabIndex = 31;
-            this.ComputationOfUnderpaymentIncomeTaxVCheckBox.UseVisualStyleBackColor = true;
-            this.ComputationOfUnderpaymentIncomeTaxVCheckBox.VLabel = this.ComputationOfUnderpaymentIncomeTaxVLabel;
             this.ComputationOfUnderpaymentIncomeTaxVCheckBox.CheckedChanged += new System.EventHandler(this.FieldChanged);
             // 
             // ComputationOfUnderpaymentChurchTaxVLabel
             // 
-            this.ComputationOfUnderpaymentChurchTaxVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.ComputationOfUnderpaymentChurchTaxVLabel.AutoTruncate = false;
-            this.ComputationOfUnderpaymentChurchTaxVLabel.CheckBox = this.ComputationOfUnderpaymentChurchTaxVCheckBox;
-            this.ComputationOfUnderpaymentChurchTaxVLabel.FocusControl = this.ComputationOfUnderpaymentChurchTaxVCheckBox;
-            this.ComputationOfUnderpaymentChurchTaxVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.ComputationOfUnderpaymentChurchTaxVLabel.Location = new System.Drawing.Point(380, 172);
-            this.ComputationOfUnderpaymentChurchTaxVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.ComputationOfUnderpaymentChurchTaxVLabel.Name = "ComputationOfUnderpaymentChurchTaxVLabel";
             this.ComputationOfUnderpaymentChurchTaxVLabel.Size = new System.Drawing.Size(180, 13);
             this.ComputationOfUnderpaymentChurchTaxVLabel.TabIndex = 32;
@@ -1894,19 +1384,11 @@ namespace VEETax
             this.ComputationOfUnderpaymentChurchTaxVCheckBox.Name = "ComputationOfUnderpaymentChurchTaxVCheckBox";
             this.ComputationOfUnderpaymentChurchTaxVCheckBox.Size = new System.Drawing.Size(17, 17);
             this.ComputationOfUnderpaymentChurchTaxVCheckBox.TabIndex = 33;
-            this.ComputationOfUnderpaymentChurchTaxVCheckBox.UseVisualStyleBackColor = true;
-            this.ComputationOfUnderpaymentChurchTaxVCheckBox.VLabel = this.ComputationOfUnderpaymentChurchTaxVLabel;
             this.ComputationOfUnderpaymentChurchTaxVCheckBox.CheckedChanged += new System.EventHandler(this.FieldChanged);
             // 
             // ComputationOfUnderpaymentSolidarityChargeVLabel
             // 
-            this.ComputationOfUnderpaymentSolidarityChargeVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.ComputationOfUnderpaymentSolidarityChargeVLabel.AutoTruncate = false;
-            this.ComputationOfUnderpaymentSolidarityChargeVLabel.CheckBox = this.ComputationOfUnderpaymentSolidarityChargeVCheckBox;
-            this.ComputationOfUnderpaymentSolidarityChargeVLabel.FocusControl = this.ComputationOfUnderpaymentSolidarityChargeVCheckBox;
-            this.ComputationOfUnderpaymentSolidarityChargeVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.ComputationOfUnderpaymentSolidarityChargeVLabel.Location = new System.Drawing.Point(380, 196);
-            this.ComputationOfUnderpaymentSolidarityChargeVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.ComputationOfUnderpaymentSolidarityChargeVLabel.Name = "ComputationOfUnderpaymentSolidarityChargeVLabel";
             this.ComputationOfUnderpaymentSolidarityChargeVLabel.Size = new System.Drawing.Size(180, 13);
             this.ComputationOfUnderpaymentSolidarityChargeVLabel.TabIndex = 34;
@@ -1919,19 +1401,11 @@ namespace VEETax
             this.ComputationOfUnderpaymentSolidarityChargeVCheckBox.Name = "ComputationOfUnderpaymentSolidarityChargeVCheckBox";
             this.ComputationOfUnderpaymentSolidarityChargeVCheckBox.Size = new System.Drawing.Size(17, 17);
             this.ComputationOfUnderpaymentSolidarityChargeVCheckBox.TabIndex = 35;
-            this.ComputationOfUnderpaymentSolidarityChargeVCheckBox.UseVisualStyleBackColor = true;
-            this.ComputationOfUnderpaymentSolidarityChargeVCheckBox.VLabel = this.ComputationOfUnderpaymentSolidarityChargeVLabel;
             this.ComputationOfUnderpaymentSolidarityChargeVCheckBox.CheckedChanged += new System.EventHandler(this.FieldChanged);
             // 
             // WageTaxCertificateVLabel
             // 
-            this.WageTaxCertificateVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.WageTaxCertificateVLabel.AutoTruncate = false;
-            this.WageTaxCertificateVLabel.CheckBox = this.WageTaxCertificateVCheckBox;
-            this.WageTaxCertificateVLabel.FocusControl = this.WageTaxCertificateVCheckBox;
-            this.WageTaxCertificateVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.WageTaxCertificateVLabel.Location = new System.Drawing.Point(380, 220);
-            this.WageTaxCertificateVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.WageTaxCertificateVLabel.Name = "WageTaxCertificateVLabel";
             this.WageTaxCertificateVLabel.Size = new System.Drawing.Size(180, 13);
             this.WageTaxCertificateVLabel.TabIndex = 36;
@@ -1944,19 +1418,11 @@ namespace VEETax
             this.WageTaxCertificateVCheckBox.Name = "WageTaxCertificateVCheckBox";
             this.WageTaxCertificateVCheckBox.Size = new System.Drawing.Size(17, 17);
             this.WageTaxCertificateVCheckBox.TabIndex = 37;
-            this.WageTaxCertificateVCheckBox.UseVisualStyleBackColor = true;
-            this.WageTaxCertificateVCheckBox.VLabel = this.WageTaxCertificateVLabel;
             this.WageTaxCertificateVCheckBox.CheckedChanged += new System.EventHandler(this.FieldChanged);
             // 
             // RedOfChurchTaxVLabel
             // 
-            this.RedOfChurchTaxVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.RedOfChurchTaxVLabel.AutoTruncate = false;
-            this.RedOfChurchTaxVLabel.CheckBox = this.RedOfChurchTaxVCheckBox;
-            this.RedOfChurchTaxVLabel.FocusControl = this.RedOfChurchTaxVCheckBox;
-            this.RedOfChurchTaxVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.RedOfChurchTaxVLabel.Location = new System.Drawing.Point(380, 244);
-            this.RedOfChurchTaxVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.RedOfChurchTaxVLabel.Name = "RedOfChurchTaxVLabel";
             this.RedOfChurchTaxVLabel.Size = new System.Drawing.Size(180, 13);
             this.RedOfChurchTaxVLabel.TabIndex = 38;
@@ -1969,19 +1435,11 @@ namespace VEETax
             this.RedOfChurchTaxVCheckBox.Name = "RedOfChurchTaxVCheckBox";
             this.RedOfChurchTaxVCheckBox.Size = new System.Drawing.Size(17, 17);
             this.RedOfChurchTaxVCheckBox.TabIndex = 39;
-            this.RedOfChurchTaxVCheckBox.UseVisualStyleBackColor = true;
-            this.RedOfChurchTaxVCheckBox.VLabel = this.RedOfChurchTaxVLabel;
             this.RedOfChurchTaxVCheckBox.CheckedChanged += new System.EventHandler(this.FieldChanged);
             // 
             // CrossBorderFranceVLabel
             // 
-            this.CrossBorderFranceVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.CrossBorderFranceVLabel.AutoTruncate = false;
-            this.CrossBorderFranceVLabel.CheckBox = this.CrossBorderFranceVCheckBox;
-            this.CrossBorderFranceVLabel.FocusControl = this.CrossBorderFranceVCheckBox;
-            this.CrossBorderFranceVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.CrossBorderFranceVLabel.Location = new System.Drawing.Point(380, 268);
-            this.CrossBorderFranceVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.CrossBorderFranceVLabel.Name = "CrossBorderFranceVLabel";
             this.CrossBorderFranceVLabel.Size = new System.Drawing.Size(180, 13);
             this.CrossBorderFranceVLabel.TabIndex = 40;
@@ -1994,8 +1452,6 @@ namespace VEETax
             this.CrossBorderFranceVCheckBox.Name = "CrossBorderFranceVCheckBox";
             this.CrossBorderFranceVCheckBox.Size = new System.Drawing.Size(17, 17);
             this.CrossBorderFranceVCheckBox.TabIndex = 41;
-            this.CrossBorderFranceVCheckBox.UseVisualStyleBackColor = true;
-            this.CrossBorderFranceVCheckBox.VLabel = this.CrossBorderFranceVLabel;
             this.CrossBorderFranceVCheckBox.CheckedChanged += new System.EventHandler(this.FieldChanged);
             // 
             // ExemptionTabSheet
@@ -2033,17 +1489,11 @@ namespace VEETax
             this.ExemptionTabSheet.Size = new System.Drawing.Size(804, 444);
             this.ExemptionTabSheet.TabIndex = 2;
             this.ExemptionTabSheet.Text = "Freistellung GfB/DBA";
-            this.ExemptionTabSheet.UseVisualStyleBackColor = true;
             // 
             // GfBwoutTaxVLabel
             // 
-            this.GfBwoutTaxVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.GfBwoutTaxVLabel.AutoTruncate = false;
-            this.GfBwoutTaxVLabel.CheckBox = null;
-            this.GfBwoutTaxVLabel.FocusControl = null;
             this.GfBwoutTaxVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             this.GfBwoutTaxVLabel.Location = new System.Drawing.Point(8, 10);
-            this.GfBwoutTaxVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.GfBwoutTaxVLabel.Name = "GfBwoutTaxVLabel";
             this.GfBwoutTaxVLabel.Size = new System.Drawing.Size(360, 13);
             this.GfBwoutTaxVLabel.TabIndex = 0;
@@ -2052,13 +1502,7 @@ namespace VEETax
             // 
             // CtfcGfBwoutTaxVLabel
             // 
-            this.CtfcGfBwoutTaxVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.CtfcGfBwoutTaxVLabel.AutoTruncate = false;
-            this.CtfcGfBwoutTaxVLabel.CheckBox = this.CtfcGfBwoutTaxVCheckBox;
-            this.CtfcGfBwoutTaxVLabel.FocusControl = this.CtfcGfBwoutTaxVCheckBox;
-            this.CtfcGfBwoutTaxVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.CtfcGfBwoutTaxVLabel.Location = new System.Drawing.Point(8, 38);
-            this.CtfcGfBwoutTaxVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.CtfcGfBwoutTaxVLabel.Name = "CtfcGfBwoutTaxVLabel";
             this.CtfcGfBwoutTaxVLabel.Size = new System.Drawing.Size(172, 13);
             this.CtfcGfBwoutTaxVLabel.TabIndex = 1;
@@ -2071,19 +1515,11 @@ namespace VEETax
             this.CtfcGfBwoutTaxVCheckBox.Name = "CtfcGfBwoutTaxVCheckBox";
             this.CtfcGfBwoutTaxVCheckBox.Size = new System.Drawing.Size(17, 17);
             this.CtfcGfBwoutTaxVCheckBox.TabIndex = 2;
-            this.CtfcGfBwoutTaxVCheckBox.UseVisualStyleBackColor = true;
-            this.CtfcGfBwoutTaxVCheckBox.VLabel = this.CtfcGfBwoutTaxVLabel;
             this.CtfcGfBwoutTaxVCheckBox.CheckedChanged += new System.EventHandler(this.FieldChanged);
             // 
             // CtfcYYGfBWoutTaxVLabel
             // 
-            this.CtfcYYGfBWoutTaxVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.CtfcYYGfBWoutTaxVLabel.AutoTruncate = false;
-            this.CtfcYYGfBWoutTaxVLabel.CheckBox = null;
-            this.CtfcYYGfBWoutTaxVLabel.FocusControl = this.CtfcYYGfBWoutTaxVNumberField;
-            this.CtfcYYGfBWoutTaxVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.CtfcYYGfBWoutTaxVLabel.Location = new System.Drawing.Point(8, 62);
-            this.CtfcYYGfBWoutTaxVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.CtfcYYGfBWoutTaxVLabel.Name = "CtfcYYGfBWoutTaxVLabel";
             this.CtfcYYGfBWoutTaxVLabel.Size = new System.Drawing.Size(172, 13);
             this.CtfcYYGfBWoutTaxVLabel.TabIndex = 3;
@@ -2093,15 +1529,9 @@ namespace VEETax
             // CtfcYYGfBWoutTaxVNumberField
             // 
             this.CtfcYYGfBWoutTaxVNumberField.DecimalPlaces = 0;
-            this.CtfcYYGfBWoutTaxVNumberField.EmptyValueAllowed = true;
             this.CtfcYYGfBWoutTaxVNumberField.IntegerOnly = true;
             this.CtfcYYGfBWoutTaxVNumberField.Location = new System.Drawing.Point(184, 58);
-            this.CtfcYYGfBWoutTaxVNumberField.MinDigits = 0;
             this.CtfcYYGfBWoutTaxVNumberField.Name = "CtfcYYGfBWoutTaxVNumberField";
-            this.CtfcYYGfBWoutTaxVNumberField.PositiveValuesOnly = true;
-            this.CtfcYYGfBWoutTaxVNumberField.Required = false;
-            this.CtfcYYGfBWoutTaxVNumberField.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
-            this.CtfcYYGfBWoutTaxVNumberField.ShowThousandSeparator = false;
             this.CtfcYYGfBWoutTaxVNumberField.ShowZero = false;
             this.CtfcYYGfBWoutTaxVNumberField.Size = new System.Drawing.Size(50, 21);
             this.CtfcYYGfBWoutTaxVNumberField.TabIndex = 4;
@@ -2110,13 +1540,7 @@ namespace VEETax
             // 
             // RegistrGfBwoutTaxVLabel
             // 
-            this.RegistrGfBwoutTaxVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.RegistrGfBwoutTaxVLabel.AutoTruncate = false;
-            this.RegistrGfBwoutTaxVLabel.CheckBox = null;
-            this.RegistrGfBwoutTaxVLabel.FocusControl = this.RegistrGfBwoutTaxVDateField;
-            this.RegistrGfBwoutTaxVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.RegistrGfBwoutTaxVLabel.Location = new System.Drawing.Point(8, 86);
-            this.RegistrGfBwoutTaxVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.RegistrGfBwoutTaxVLabel.Name = "RegistrGfBwoutTaxVLabel";
             this.RegistrGfBwoutTaxVLabel.Size = new System.Drawing.Size(172, 13);
             this.RegistrGfBwoutTaxVLabel.TabIndex = 5;
@@ -2127,21 +1551,13 @@ namespace VEETax
             // 
             this.RegistrGfBwoutTaxVDateField.Location = new System.Drawing.Point(184, 82);
             this.RegistrGfBwoutTaxVDateField.Name = "RegistrGfBwoutTaxVDateField";
-            this.RegistrGfBwoutTaxVDateField.Required = false;
-            this.RegistrGfBwoutTaxVDateField.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.RegistrGfBwoutTaxVDateField.Size = new System.Drawing.Size(81, 21);
             this.RegistrGfBwoutTaxVDateField.TabIndex = 6;
             this.RegistrGfBwoutTaxVDateField.TextChanged += new System.EventHandler(this.FieldChanged);
             // 
             // DateCtfcGfBwoutTaxVLabel
             // 
-            this.DateCtfcGfBwoutTaxVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.DateCtfcGfBwoutTaxVLabel.AutoTruncate = false;
-            this.DateCtfcGfBwoutTaxVLabel.CheckBox = null;
-            this.DateCtfcGfBwoutTaxVLabel.FocusControl = this.DateCtfcGfBwoutTaxVDateField;
-            this.DateCtfcGfBwoutTaxVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.DateCtfcGfBwoutTaxVLabel.Location = new System.Drawing.Point(8, 110);
-            this.DateCtfcGfBwoutTaxVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.DateCtfcGfBwoutTaxVLabel.Name = "DateCtfcGfBwoutTaxVLabel";
             this.DateCtfcGfBwoutTaxVLabel.Size = new System.Drawing.Size(172, 13);
             this.DateCtfcGfBwoutTaxVLabel.TabIndex = 7;
@@ -2152,21 +1568,13 @@ namespace VEETax
             // 
             this.DateCtfcGfBwoutTaxVDateField.Location = new System.Drawing.Point(184, 106);
             this.DateCtfcGfBwoutTaxVDateField.Name = "DateCtfcGfBwoutTaxVDateField";
-            this.DateCtfcGfBwoutTaxVDateField.Required = false;
-            this.DateCtfcGfBwoutTaxVDateField.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.DateCtfcGfBwoutTaxVDateField.Size = new System.Drawing.Size(81, 21);
             this.DateCtfcGfBwoutTaxVDateField.TabIndex = 8;
             this.DateCtfcGfBwoutTaxVDateField.TextChanged += new System.EventHandler(this.FieldChanged);
             // 
             // TaxOfGfBWoutTaxVLabel
             // 
-            this.TaxOfGfBWoutTaxVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.TaxOfGfBWoutTaxVLabel.AutoTruncate = false;
-            this.TaxOfGfBWoutTaxVLabel.CheckBox = null;
-            this.TaxOfGfBWoutTaxVLabel.FocusControl = this.TaxOfGfBWoutTaxKeyVEdit;
-            this.TaxOfGfBWoutTaxVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.TaxOfGfBWoutTaxVLabel.Location = new System.Drawing.Point(8, 134);
-            this.TaxOfGfBWoutTaxVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.TaxOfGfBWoutTaxVLabel.Name = "TaxOfGfBWoutTaxVLabel";
             this.TaxOfGfBWoutTaxVLabel.Size = new System.Drawing.Size(172, 13);
             this.TaxOfGfBWoutTaxVLabel.TabIndex = 9;
@@ -2177,8 +1585,6 @@ namespace VEETax
             // 
             this.TaxOfGfBWoutTaxKeyVEdit.Location = new System.Drawing.Point(184, 130);
             this.TaxOfGfBWoutTaxKeyVEdit.Name = "TaxOfGfBWoutTaxKeyVEdit";
-            this.TaxOfGfBWoutTaxKeyVEdit.Required = false;
-            this.TaxOfGfBWoutTaxKeyVEdit.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.TaxOfGfBWoutTaxKeyVEdit.Size = new System.Drawing.Size(50, 21);
             this.TaxOfGfBWoutTaxKeyVEdit.TabIndex = 10;
             this.TaxOfGfBWoutTaxKeyVEdit.Leave += new System.EventHandler(this.TaxOfGfBWoutTaxKeyVEditLeave);
@@ -2188,20 +1594,13 @@ namespace VEETax
             // 
             this.TaxOfGfBWoutTaxVEditPanel.Location = new System.Drawing.Point(238, 130);
             this.TaxOfGfBWoutTaxVEditPanel.Name = "TaxOfGfBWoutTaxVEditPanel";
-            this.TaxOfGfBWoutTaxVEditPanel.Required = false;
             this.TaxOfGfBWoutTaxVEditPanel.Size = new System.Drawing.Size(130, 21);
             this.TaxOfGfBWoutTaxVEditPanel.TabIndex = 11;
             this.TaxOfGfBWoutTaxVEditPanel.ButtonClick += new System.EventHandler(this.TaxOfGfBWoutTaxVEditPanelButtonClick);
             // 
             // TaxNumberVLabel
             // 
-            this.TaxNumberVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.TaxNumberVLabel.AutoTruncate = false;
-            this.TaxNumberVLabel.CheckBox = null;
-            this.TaxNumberVLabel.FocusControl = this.TaxNumberVEdit;
-            this.TaxNumberVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.TaxNumberVLabel.Location = new System.Drawing.Point(8, 158);
-            this.TaxNumberVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.TaxNumberVLabel.Name = "TaxNumberVLabel";
             this.TaxNumberVLabel.Size = new System.Drawing.Size(172, 13);
             this.TaxNumberVLabel.TabIndex = 12;
@@ -2212,21 +1611,14 @@ namespace VEETax
             // 
             this.TaxNumberVEdit.Location = new System.Drawing.Point(184, 154);
             this.TaxNumberVEdit.Name = "TaxNumberVEdit";
-            this.TaxNumberVEdit.Required = false;
-            this.TaxNumberVEdit.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.TaxNumberVEdit.Size = new System.Drawing.Size(120, 21);
             this.TaxNumberVEdit.TabIndex = 13;
             this.TaxNumberVEdit.TextChanged += new System.EventHandler(this.FieldChanged);
             // 
             // DBAwoutTaxVLabel
             // 
-            this.DBAwoutTaxVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.DBAwoutTaxVLabel.AutoTruncate = false;
-            this.DBAwoutTaxVLabel.CheckBox = null;
-            this.DBAwoutTaxVLabel.FocusControl = null;
             this.DBAwoutTaxVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             this.DBAwoutTaxVLabel.Location = new System.Drawing.Point(380, 10);
-            this.DBAwoutTaxVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.DBAwoutTaxVLabel.Name = "DBAwoutTaxVLabel";
             this.DBAwoutTaxVLabel.Size = new System.Drawing.Size(400, 13);
             this.DBAwoutTaxVLabel.TabIndex = 14;
@@ -2235,13 +1627,7 @@ namespace VEETax
             // 
             // CtfcDBAwoutTaxVLabel
             // 
-            this.CtfcDBAwoutTaxVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.CtfcDBAwoutTaxVLabel.AutoTruncate = false;
-            this.CtfcDBAwoutTaxVLabel.CheckBox = this.CtfcDBAwoutTaxVCheckBox;
-            this.CtfcDBAwoutTaxVLabel.FocusControl = this.CtfcDBAwoutTaxVCheckBox;
-            this.CtfcDBAwoutTaxVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.CtfcDBAwoutTaxVLabel.Location = new System.Drawing.Point(380, 38);
-            this.CtfcDBAwoutTaxVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.CtfcDBAwoutTaxVLabel.Name = "CtfcDBAwoutTaxVLabel";
             this.CtfcDBAwoutTaxVLabel.Size = new System.Drawing.Size(180, 13);
             this.CtfcDBAwoutTaxVLabel.TabIndex = 15;
@@ -2254,20 +1640,12 @@ namespace VEETax
             this.CtfcDBAwoutTaxVCheckBox.Name = "CtfcDBAwoutTaxVCheckBox";
             this.CtfcDBAwoutTaxVCheckBox.Size = new System.Drawing.Size(17, 17);
             this.CtfcDBAwoutTaxVCheckBox.TabIndex = 16;
-            this.CtfcDBAwoutTaxVCheckBox.UseVisualStyleBackColor = true;
-            this.CtfcDBAwoutTaxVCheckBox.VLabel = this.CtfcDBAwoutTaxVLabel;
             this.CtfcDBAwoutTaxVCheckBox.Click += new System.EventHandler(this.CtfcDBAwoutTaxVCheckBoxClick);
             this.CtfcDBAwoutTaxVCheckBox.CheckedChanged += new System.EventHandler(this.FieldChanged);
             // 
             // RegistrDBAwoutTaxVLabel
             // 
-            this.RegistrDBAwoutTaxVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.RegistrDBAwoutTaxVLabel.AutoTruncate = false;
-            this.RegistrDBAwoutTaxVLabel.CheckBox = null;
-            this.RegistrDBAwoutTaxVLabel.FocusControl = this.RegistrDBAwoutTaxVDateField;
-            this.RegistrDBAwoutTaxVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.RegistrDBAwoutTaxVLabel.Location = new System.Drawing.Point(380, 62);
-            this.RegistrDBAwoutTaxVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.RegistrDBAwoutTaxVLabel.Name = "RegistrDBAwoutTaxVLabel";
             this.RegistrDBAwoutTaxVLabel.Size = new System.Drawing.Size(180, 13);
             this.RegistrDBAwoutTaxVLabel.TabIndex = 17;
@@ -2278,21 +1656,13 @@ namespace VEETax
             // 
             this.RegistrDBAwoutTaxVDateField.Location = new System.Drawing.Point(564, 58);
             this.RegistrDBAwoutTaxVDateField.Name = "RegistrDBAwoutTaxVDateField";
-            this.RegistrDBAwoutTaxVDateField.Required = false;
-            this.RegistrDBAwoutTaxVDateField.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.RegistrDBAwoutTaxVDateField.Size = new System.Drawing.Size(81, 21);
             this.RegistrDBAwoutTaxVDateField.TabIndex = 18;
             this.RegistrDBAwoutTaxVDateField.TextChanged += new System.EventHandler(this.FieldChanged);
             // 
             // FromDBAwoutTaxVLabel
             // 
-            this.FromDBAwoutTaxVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.FromDBAwoutTaxVLabel.AutoTruncate = false;
-            this.FromDBAwoutTaxVLabel.CheckBox = null;
-            this.FromDBAwoutTaxVLabel.FocusControl = this.FromDBAwoutTaxVDateField;
-            this.FromDBAwoutTaxVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.FromDBAwoutTaxVLabel.Location = new System.Drawing.Point(380, 86);
-            this.FromDBAwoutTaxVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.FromDBAwoutTaxVLabel.Name = "FromDBAwoutTaxVLabel";
             this.FromDBAwoutTaxVLabel.Size = new System.Drawing.Size(180, 13);
             this.FromDBAwoutTaxVLabel.TabIndex = 19;
@@ -2303,21 +1673,13 @@ namespace VEETax
             // 
             this.FromDBAwoutTaxVDateField.Location = new System.Drawing.Point(564, 82);
             this.FromDBAwoutTaxVDateField.Name = "FromDBAwoutTaxVDateField";
-            this.FromDBAwoutTaxVDateField.Required = false;
-            this.FromDBAwoutTaxVDateField.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.FromDBAwoutTaxVDateField.Size = new System.Drawing.Size(81, 21);
             this.FromDBAwoutTaxVDateField.TabIndex = 20;
             this.FromDBAwoutTaxVDateField.TextChanged += new System.EventHandler(this.FieldChanged);
             // 
             // UntilDBAwoutTaxVLabel
             // 
-            this.UntilDBAwoutTaxVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.UntilDBAwoutTaxVLabel.AutoTruncate = false;
-            this.UntilDBAwoutTaxVLabel.CheckBox = null;
-            this.UntilDBAwoutTaxVLabel.FocusControl = this.UntilDBAwoutTaxVDateField;
-            this.UntilDBAwoutTaxVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.UntilDBAwoutTaxVLabel.Location = new System.Drawing.Point(380, 110);
-            this.UntilDBAwoutTaxVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.UntilDBAwoutTaxVLabel.Name = "UntilDBAwoutTaxVLabel";
             this.UntilDBAwoutTaxVLabel.Size = new System.Drawing.Size(180, 13);
             this.UntilDBAwoutTaxVLabel.TabIndex = 21;
@@ -2328,21 +1690,13 @@ namespace VEETax
             // 
             this.UntilDBAwoutTaxVDateField.Location = new System.Drawing.Point(564, 106);
             this.UntilDBAwoutTaxVDateField.Name = "UntilDBAwoutTaxVDateField";
-            this.UntilDBAwoutTaxVDateField.Required = false;
-            this.UntilDBAwoutTaxVDateField.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.UntilDBAwoutTaxVDateField.Size = new System.Drawing.Size(81, 21);
             this.UntilDBAwoutTaxVDateField.TabIndex = 22;
             this.UntilDBAwoutTaxVDateField.TextChanged += new System.EventHandler(this.FieldChanged);
             // 
             // DateCtfcDBAwoutTaxVLabel
             // 
-            this.DateCtfcDBAwoutTaxVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.DateCtfcDBAwoutTaxVLabel.AutoTruncate = false;
-            this.DateCtfcDBAwoutTaxVLabel.CheckBox = null;
-            this.DateCtfcDBAwoutTaxVLabel.FocusControl = this.DateCtfcDBAwoutTaxVDateField;
-            this.DateCtfcDBAwoutTaxVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.DateCtfcDBAwoutTaxVLabel.Location = new System.Drawing.Point(380, 134);
-            this.DateCtfcDBAwoutTaxVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.DateCtfcDBAwoutTaxVLabel.Name = "DateCtfcDBAwoutTaxVLabel";
             this.DateCtfcDBAwoutTaxVLabel.Size = new System.Drawing.Size(180, 13);
             this.DateCtfcDBAwoutTaxVLabel.TabIndex = 23;
@@ -2353,21 +1707,13 @@ namespace VEETax
             // 
             this.DateCtfcDBAwoutTaxVDateField.Location = new System.Drawing.Point(564, 130);
             this.DateCtfcDBAwoutTaxVDateField.Name = "DateCtfcDBAwoutTaxVDateField";
-            this.DateCtfcDBAwoutTaxVDateField.Required = false;
-            this.DateCtfcDBAwoutTaxVDateField.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.DateCtfcDBAwoutTaxVDateField.Size = new System.Drawing.Size(81, 21);
             this.DateCtfcDBAwoutTaxVDateField.TabIndex = 24;
             this.DateCtfcDBAwoutTaxVDateField.TextChanged += new System.EventHandler(this.FieldChanged);
             // 
             // TaxOfDBAWoutTaxVLabel
             // 
-            this.TaxOfDBAWoutTaxVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.TaxOfDBAWoutTaxVLabel.AutoTruncate = false;
-            this.TaxOfDBAWoutTaxVLabel.CheckBox = null;
-            this.TaxOfDBAWoutTaxVLabel.FocusControl = this.TaxOfDBAWoutTaxKeyVEdit;
-            this.TaxOfDBAWoutTaxVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.TaxOfDBAWoutTaxVLabel.Location = new System.Drawing.Point(380, 158);
-            this.TaxOfDBAWoutTaxVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.TaxOfDBAWoutTaxVLabel.Name = "TaxOfDBAWoutTaxVLabel";
             this.TaxOfDBAWoutTaxVLabel.Size = new System.Drawing.Size(180, 13);
             this.TaxOfDBAWoutTaxVLabel.TabIndex = 25;
@@ -2378,8 +1724,6 @@ namespace VEETax
             // 
             this.TaxOfDBAWoutTaxKeyVEdit.Location = new System.Drawing.Point(564, 154);
             this.TaxOfDBAWoutTaxKeyVEdit.Name = "TaxOfDBAWoutTaxKeyVEdit";
-            this.TaxOfDBAWoutTaxKeyVEdit.Required = false;
-            this.TaxOfDBAWoutTaxKeyVEdit.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.TaxOfDBAWoutTaxKeyVEdit.Size = new System.Drawing.Size(50, 21);
             this.TaxOfDBAWoutTaxKeyVEdit.TabIndex = 26;
             this.TaxOfDBAWoutTaxKeyVEdit.Leave += new System.EventHandler(this.TaxOfDBAWoutTaxKeyVEditLeave);
@@ -2389,7 +1733,6 @@ namespace VEETax
             // 
             this.TaxOfDBAWoutTaxVEditPanel.Location = new System.Drawing.Point(618, 154);
             this.TaxOfDBAWoutTaxVEditPanel.Name = "TaxOfDBAWoutTaxVEditPanel";
-            this.TaxOfDBAWoutTaxVEditPanel.Required = false;
             this.TaxOfDBAWoutTaxVEditPanel.Size = new System.Drawing.Size(150, 21);
             this.TaxOfDBAWoutTaxVEditPanel.TabIndex = 27;
             this.TaxOfDBAWoutTaxVEditPanel.ButtonClick += new System.EventHandler(this.TaxOfDBAWoutTaxVEditPanelButtonClick);
@@ -2409,17 +1752,10 @@ namespace VEETax
             this.PensionTabSheet.Size = new System.Drawing.Size(804, 444);
             this.PensionTabSheet.TabIndex = 3;
             this.PensionTabSheet.Text = "Versorgungsbezüge";
-            this.PensionTabSheet.UseVisualStyleBackColor = true;
             // 
             // PensionFreeDuesVLabel
             // 
-            this.PensionFreeDuesVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.PensionFreeDuesVLabel.AutoTruncate = false;
-            this.PensionFreeDuesVLabel.CheckBox = this.PensionFreeDuesVCheckBox;
-            this.PensionFreeDuesVLabel.FocusControl = this.PensionFreeDuesVCheckBox;
-            this.PensionFreeDuesVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.PensionFreeDuesVLabel.Location = new System.Drawing.Point(8, 16);
-            this.PensionFreeDuesVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.PensionFreeDuesVLabel.Name = "PensionFreeDuesVLabel";
             this.PensionFreeDuesVLabel.Size = new System.Drawing.Size(172, 13);
             this.PensionFreeDuesVLabel.TabIndex = 0;
@@ -2432,20 +1768,12 @@ namespace VEETax
             this.PensionFreeDuesVCheckBox.Name = "PensionFreeDuesVCheckBox";
             this.PensionFreeDuesVCheckBox.Size = new System.Drawing.Size(17, 17);
             this.PensionFreeDuesVCheckBox.TabIndex = 1;
-            this.PensionFreeDuesVCheckBox.UseVisualStyleBackColor = true;
-            this.PensionFreeDuesVCheckBox.VLabel = this.PensionFreeDuesVLabel;
             this.PensionFreeDuesVCheckBox.Click += new System.EventHandler(this.PensionFreeDuesVCheckBoxClick);
             this.PensionFreeDuesVCheckBox.CheckedChanged += new System.EventHandler(this.FieldChanged);
             // 
             // PensionVLabel
             // 
-            this.PensionVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.PensionVLabel.AutoTruncate = false;
-            this.PensionVLabel.CheckBox = null;
-            this.PensionVLabel.FocusControl = this.PensionVNumberField;
-            this.PensionVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.PensionVLabel.Location = new System.Drawing.Point(8, 40);
-            this.PensionVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.PensionVLabel.Name = "PensionVLabel";
             this.PensionVLabel.Size = new System.Drawing.Size(172, 13);
             this.PensionVLabel.TabIndex = 2;
@@ -2455,15 +1783,9 @@ namespace VEETax
             // PensionVNumberField
             // 
             this.PensionVNumberField.DecimalPlaces = 2;
-            this.PensionVNumberField.EmptyValueAllowed = true;
             this.PensionVNumberField.IntegerOnly = false;
             this.PensionVNumberField.Location = new System.Drawing.Point(184, 36);
-            this.PensionVNumberField.MinDigits = 0;
             this.PensionVNumberField.Name = "PensionVNumberField";
-            this.PensionVNumberField.PositiveValuesOnly = true;
-            this.PensionVNumberField.Required = false;
-            this.PensionVNumberField.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
-            this.PensionVNumberField.ShowThousandSeparator = false;
             this.PensionVNumberField.ShowZero = false;
             this.PensionVNumberField.Size = new System.Drawing.Size(90, 21);
             this.PensionVNumberField.TabIndex = 3;
@@ -2472,13 +1794,7 @@ namespace VEETax
             // 
             // StartDateOfPensionVLabel
             // 
-            this.StartDateOfPensionVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.StartDateOfPensionVLabel.AutoTruncate = false;
-            this.StartDateOfPensionVLabel.CheckBox = null;
-            this.StartDateOfPensionVLabel.FocusControl = this.StartDateOfPensionVDateField;
-            this.StartDateOfPensionVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.StartDateOfPensionVLabel.Location = new System.Drawing.Point(8, 64);
-            this.StartDateOfPensionVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.StartDateOfPensionVLabel.Name = "StartDateOfPensionVLabel";
             this.StartDateOfPensionVLabel.Size = new System.Drawing.Size(172, 13);
             this.StartDateOfPensionVLabel.TabIndex = 4;
@@ -2489,21 +1805,13 @@ namespace VEETax
             // 
             this.StartDateOfPensionVDateField.Location = new System.Drawing.Point(184, 60);
             this.StartDateOfPensionVDateField.Name = "StartDateOfPensionVDateField";
-            this.StartDateOfPensionVDateField.Required = false;
-            this.StartDateOfPensionVDateField.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.StartDateOfPensionVDateField.Size = new System.Drawing.Size(81, 21);
             this.StartDateOfPensionVDateField.TabIndex = 5;
             this.StartDateOfPensionVDateField.TextChanged += new System.EventHandler(this.FieldChanged);
             // 
             // BonusOfPensionVLabel
             // 
-            this.BonusOfPensionVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.BonusOfPensionVLabel.AutoTruncate = false;
-            this.BonusOfPensionVLabel.CheckBox = null;
-            this.BonusOfPensionVLabel.FocusControl = this.BonusOfPensionVNumberField;
-            this.BonusOfPensionVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.BonusOfPensionVLabel.Location = new System.Drawing.Point(8, 88);
-            this.BonusOfPensionVLabel.Margin = new System.Windows.Forms.Padding(0);
             this.BonusOfPensionVLabel.Name = "BonusOfPensionVLabel";
             this.BonusOfPensionVLabel.Size = new System.Drawing.Size(172, 13);
             this.BonusOfPensionVLabel.TabIndex = 6;
@@ -2513,15 +1821,9 @@ namespace VEETax
             // BonusOfPensionVNumberField
             // 
             this.BonusOfPensionVNumberField.DecimalPlaces = 2;
-            this.BonusOfPensionVNumberField.EmptyValueAllowed = true;
             this.BonusOfPensionVNumberField.IntegerOnly = false;
             this.BonusOfPensionVNumberField.Location = new System.Drawing.Point(184, 84);
-            this.BonusOfPensionVNumberField.MinDigits = 0;
             this.BonusOfPensionVNumberField.Name = "BonusOfPensionVNumberField";
-            this.BonusOfPensionVNumberField.PositiveValuesOnly = true;
-            this.BonusOfPensionVNumberField.Required = false;
-            this.BonusOfPensionVNumberField.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
-            this.BonusOfPensionVNumberField.ShowThousandSeparator = false;
             this.BonusOfPensionVNumberField.ShowZero = false;
             this.BonusOfPensionVNumberField.Size = new System.Drawing.Size(90, 21);
             this.BonusOfPensionVNumberField.TabIndex = 7;
@@ -2536,7 +1838,6 @@ namespace VEETax
             this.ErrorTntTabSheet.Size = new System.Drawing.Size(804, 444);
             this.ErrorTntTabSheet.TabIndex = 4;
             this.ErrorTntTabSheet.Text = "Fehler";
-            this.ErrorTntTabSheet.UseVisualStyleBackColor = true;
             // 
             // ErrorGrid
             // 

@@ -102,7 +102,7 @@ namespace VarCom10
     public class TVNumberField : TextBox
     {
         bool mRequired;
-        Color mRequiredColor;
+        Color mRequiredColor = SystemColors.ActiveCaption;
 
         public int DecimalPlaces { get; set; }
         public bool EmptyValueAllowed { get; set; }
@@ -142,7 +142,7 @@ namespace VarCom10
     public class TVEdit : TextBox
     {
         bool mRequired;
-        Color mRequiredColor;
+        Color mRequiredColor = SystemColors.ActiveCaption;
 
         public bool Required { get { return mRequired; } set { mRequired = value; BackColor = mRequired ? mRequiredColor : Color.Empty; } }
         public Color RequiredColor { get { return mRequiredColor; } set { mRequiredColor = value; Required = mRequired; } }
@@ -157,13 +157,15 @@ namespace VarCom10
         readonly TextBox mEdit = new TextBox();
         readonly Button mButton = new Button();
         bool mRequired;
-        Color mRequiredColor;
+        Color mRequiredColor = SystemColors.ActiveCaption;
 
         public TVEditPanel()
         {
             mEdit.ReadOnly = true;
             mEdit.Dock = DockStyle.Fill;
             mButton.Text = "...";
+            mButton.Font = new Font(FontFamily.GenericSansSerif, 7f);
+            mButton.TextAlign = ContentAlignment.BottomCenter;
             mButton.Width = 24;
             mButton.Dock = DockStyle.Right;
             mButton.Click += (sender, e) => ButtonClick?.Invoke(this, EventArgs.Empty);
@@ -199,7 +201,7 @@ namespace VarCom10
     public class TVDateField : TextBox
     {
         bool mRequired;
-        Color mRequiredColor;
+        Color mRequiredColor = SystemColors.ActiveCaption;
 
         public bool Required { get { return mRequired; } set { mRequired = value; BackColor = mRequired ? mRequiredColor : Color.Empty; } }
         public Color RequiredColor { get { return mRequiredColor; } set { mRequiredColor = value; Required = mRequired; } }
