@@ -7,7 +7,7 @@ dotnet build tests/VEETax.Tests/VEETax.Tests.csproj -c Release -nologo -v q
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 x=""; [ -n "${DISPLAY:-}" ] || x="xvfb-run -a"
 set +e
-$x mono "$runner" tests/VEETax.Tests/bin/Release/net48/VEETax.Tests.dll -parallel none -noappdomain "$@" | tee /tmp/veetax-tests.log
+timeout 1500 $x mono "$runner" tests/VEETax.Tests/bin/Release/net48/VEETax.Tests.dll -parallel none -noappdomain "$@" | tee /tmp/veetax-tests.log
 rc=${PIPESTATUS[0]}
 set -e
 summary=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" /tmp/veetax-tests.log | tail -1)
