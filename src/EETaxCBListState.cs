@@ -513,6 +513,8 @@ namespace VEETax
         {
             mFrame.HistoryAction.Enabled = mController.IsHEEnabled();
             mFrame.EffectiveAction.Enabled = mController.IsHEEnabled();
+            mFrame.LinkedHistoryAction.Enabled = mController.IsHEEnabled();
+            mFrame.LinkedAllHistoryAction.Enabled = mController.IsHEEnabled();
             mFrame.DetailAction.Enabled = IsValid();
             mFrame.DeleteAction.Enabled = IsDeleteable();
             mFrame.NewAction.Enabled = IsCreateable();

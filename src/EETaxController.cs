@@ -83,6 +83,8 @@ namespace VEETax
                 detailState.SetDataSource(dataSource);
                 detailState.SetListType(from is EETaxListState ? StateType.History : StateType.List);
             }
+            // A history view opened from the callback list has no key date.
+            if (to is EETaxListState && from is EETaxCBListState) mForm.ListFrame.PTopPanel1.SetVDate(null);
         }
 
 

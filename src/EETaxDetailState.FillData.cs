@@ -197,6 +197,13 @@ namespace VEETax
                 return;
             }
 
+            // A locked record (FieldsEnabled(false) locks the taxation combo box) keeps its date.
+            if (!this.mFrame.TaxacationComboBox.Enabled)
+            {
+                this.mFrame.PTopPanel1.SetVDate(this.mBo.GetValidFrom());
+                return;
+            }
+
             VDate validFrom = null;
             this.mFrame.PTopPanel1.GetVDate(ref validFrom);
             bool isDateChanged;
@@ -206,13 +213,7 @@ namespace VEETax
             }
 
             this.FillFederalStateVComboBox();
-            // A locked record (FieldsEnabled(false) locks the taxation combo box) stays locked:
-            // ActiveFields2012 would open the tax card group again.
-            if (this.mFrame.TaxacationComboBox.Enabled)
-            {
-                this.ActiveFields2012();
-            }
-
+            this.ActiveFields2012();
             this.SetTaxCardFieldsVisibility();
             if (isDateChanged)
             {

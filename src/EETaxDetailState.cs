@@ -842,6 +842,9 @@ namespace VEETax
                         this.mNewByReference = true;
                         this.mTax.Assign(this.mBo.GetTax());
                         this.FillData();
+                        // The copy fills the new record: its fields open and it can be saved.
+                        this.FieldsEnabled(true);
+                        this.EnableSave();
                     }
                     catch (VException vException)
                     {

@@ -91,6 +91,8 @@ namespace VEETax {
             this.mController = controller;
             this.mGrid = frame.Grid;
             this.mDataSource = dataSource;
+            // The header shows the employee (the root in linked views) and the key date.
+            this.mFrame.PTopPanel1.Visible = true;
         }
 
         public override void Initialize()

@@ -1983,6 +1983,7 @@ namespace VEETax
             {
                 this.TaxBracketVNumberField.SetInt(this.TaxBracketComboBox.SelectedIndex);
                 this.mState.PercentageSplitVNumberFieldEnabled(true);
+                this.mState.IncomeTaxReturnYYComboBoxEnabled(true);
             }
         }
 

@@ -35,7 +35,7 @@ namespace PForms
             ShowInTaskbar = false;
 
             Label searchLabel = new Label { Text = searchCaption, AutoSize = true, Location = new Point(8, 11) };
-            mSearchTextBox.SetBounds(150, 8, 280, 20);
+            mSearchTextBox.SetBounds(180, 8, 250, 20);
             mSearchTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             mSearchTextBox.TextChanged += (s, e) => ShowHits(Find(mSearchTextBox.Text));
             mResultListBox.SetBounds(8, 36, 422, 240);

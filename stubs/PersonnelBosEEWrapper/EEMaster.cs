@@ -28,13 +28,13 @@ namespace PersonnelBosEEWrapper
 
         /// <summary>
         /// The master of the employee. The store keeps one version of it, recorded and valid
-        /// since the employee's entry, so both dates select that version. VException when the
-        /// employee is unknown.
+        /// since the employee's entry, so both dates (today when empty) select that version from
+        /// the entry on. VException when the employee is unknown or a date lies before the entry.
         /// </summary>
         public static EEMaster GetObjectFromObjectId(string oidEmployee, VDate effective, VDate valid)
         {
             EmployeeShort employee = Store.Data.Employees.FirstOrDefault(e => e.GetObjectID() == oidEmployee);
-            if (employee == null)
+            if (employee == null || !Store.IsWithin(effective, employee.GetDateOfEntry(), VDate.MAXDATE) || !Store.IsWithin(valid, employee.GetDateOfEntry(), VDate.MAXDATE))
                 throw new VException("EEMaster", "Personalstamm zu Mitarbeiter '" + oidEmployee + "' nicht gefunden", 0);
             EEMaster master = new EEMaster();
             master.mHistory.mEtinNumber = employee.mEtinNumber;

@@ -130,7 +130,7 @@ namespace PersonnelBosEEWrapper
             return Sort(Store.Data.GetActive(filters), sorting);
         }
 
-        /// <summary>GetActiveTax, handed out in pages of 20 and at most <paramref name="maxHits"/> rows.</summary>
+        /// <summary>GetActiveTax, handed out in pages of 5 and at most <paramref name="maxHits"/> rows.</summary>
         public static EETaxCallback GetActiveEETaxsCB(List<EETaxFilter> filters, Sortierung sorting, int maxHits)
         {
             return new EETaxCallback(GetActiveTax(filters, sorting), maxHits);

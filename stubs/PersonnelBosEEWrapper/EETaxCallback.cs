@@ -9,7 +9,8 @@ namespace PersonnelBosEEWrapper
 {
     public class EETaxCallback : ICallbackLoader<EETax>
     {
-        internal const int PAGE_SIZE = 20;
+        // Small pages, so that paging shows on the small data.
+        internal const int PAGE_SIZE = 5;
 
         readonly List<EETax> mRows;
         int mNext;
@@ -20,7 +21,7 @@ namespace PersonnelBosEEWrapper
             mRows = rows.Count > maxHits ? rows.GetRange(0, Math.Max(maxHits, 0)) : rows;
         }
 
-        /// <summary>The next page of at most 20 rows; empty when finished or stopped.</summary>
+        /// <summary>The next page of at most 5 rows; empty when finished or stopped.</summary>
         public List<EETax> GetNext()
         {
             if (IsFinished) return new List<EETax>();

@@ -33,7 +33,6 @@ namespace PersonnelGui
         where T : class
         where TCallback : class, ICallbackLoader<T>
     {
-        bool mSearched;
         TCallback mCallback;
 
         public abstract TCallback GetCallback();
@@ -44,7 +43,6 @@ namespace PersonnelGui
         public override void Search()
         {
             ClearBos();
-            mSearched = true;
             Load();
             Refill();
         }
@@ -52,7 +50,7 @@ namespace PersonnelGui
         /// <summary>Coming back to the list reloads the last search, so a saved record is seen.</summary>
         public override void GetActiveBos()
         {
-            if (mSearched) Load();
+            if (mBos != null) Load();
         }
 
         void Load()

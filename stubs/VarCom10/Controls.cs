@@ -190,6 +190,8 @@ namespace VarCom10
         public char Delimiter { get; set; }
         public int DropDownColumns { get; set; }
         public int ItemIndex { get; set; }
+        // Plain too: Mono's drop-down list draws no item text once ItemHeight is set.
+        public new int ItemHeight { get; set; }
         public string LicenseCode { get; set; }
         public int OldIndex { get; set; }
         public bool Required { get; set; }

@@ -138,6 +138,7 @@ namespace VarCom10
         public virtual void GetEffectiveBos(VDate destinationTimePoint) { if (destinationTimePoint != null) destinationTimePoint.Dispose(); }
 
         public StateType GetListType() { return mListType; }
+        internal void HideInplaceEdit() { if (mGrid != null) mGrid.HideInplaceEdit(); }
 
         /// <summary>A list that loads through a search (the toolbar's "Suchen").</summary>
         public virtual bool IsSearchable() { return false; }
@@ -162,6 +163,8 @@ namespace VarCom10
             if (mChanged && IsCurrentState())
             {
                 mDocumentController.Save();
+                // The grid goes to the row the user chose, or back to the row that could not be saved.
+                mGrid.SelectRow(mChanged ? mPos : row);
                 if (mChanged) return;
             }
             mPos = row;
@@ -216,7 +219,8 @@ namespace VarCom10
             if (GetCount() > 0) SetmPos();
             FillAndSelect();
             SetGridFormat();
-            UpdateActions();
+            // The toolbar (Stopp, Detail, Stichtag) follows the load as well.
+            mDocumentController.UpdateActions();
         }
 
         /// <summary>"Aktuell wirksame Werte": the history list registered for this list, or this list.</summary>

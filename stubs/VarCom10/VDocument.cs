@@ -30,10 +30,12 @@ namespace VarCom10
             mController = controller;
             Text = "Lohnsteuer";
             Font = new Font("Tahoma", 8.25F);
-            ClientSize = new Size(1000, 640);
+            ClientSize = new Size(1260, 680);
             CompanyComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             CompanyComboBox.Width = 180;
             KeyDateTextBox.Width = 80;
+            // Mono sizes a tool strip text box by its TextBox, which would otherwise shrink to nothing.
+            KeyDateTextBox.TextBox.MinimumSize = new Size(80, 0);
             KeyDateTextBox.ToolTipText = "Stichtag (TT.MM.JJJJ)";
             ToolBar.Items.AddRange(new ToolStripItem[] {
                 new ToolStripLabel("Firma"), CompanyComboBox, new ToolStripSeparator(),

@@ -126,9 +126,12 @@ namespace VarCom10
             if (mState != null && mState.IsValid()) SetState(mState.GetState(StateNavigation.NEXT_STATE));
         }
 
+        /// <summary>"Neu": on a detail, the list it was opened from makes the new record.</summary>
         public void Create()
         {
-            if (mState != null && mState.IsCreateable()) mState.Create();
+            if (mState == null || !mState.IsCreateable()) return;
+            if (!(mState is VBaseListState)) Back();
+            if (mState.IsCreateable()) mState.Create();
         }
 
         public void Delete()
@@ -150,6 +153,8 @@ namespace VarCom10
             if (state == null || !state.mChanged) return false;
             try
             {
+                // An open grid editor is committed first, so the checks see what was typed.
+                if (state is VBaseListState) ((VBaseListState)state).HideInplaceEdit();
                 state.CheckValues();
                 state.RetrieveData();
                 IBoInterface bo = state.GetSaveBo() as IBoInterface;

@@ -21,6 +21,7 @@ namespace VEETax.Tests
             Store.Reset();
             TVMessageDialog.Answers.Clear();
             TVMessageDialog.Messages.Clear();
+            PForms.TVSearchForm.TestAnswers.Clear();
             mController = new EETaxController();
             mForm = (TVEETaxForm)mController.GetVDocument();
             mForm.Show();
