@@ -92,16 +92,6 @@ namespace VEETax {
             }
         }
 
-        public override void RetrieveData()
-        {
-        }
-
-        public override bool IsCompanySelectable()
-        {
-            bool result = false;
-            return result;
-        }
-
         public override bool IsDeleteable()
         {
             bool result = false;
@@ -109,12 +99,6 @@ namespace VEETax {
         }
 
         public override bool IsCreateable()
-        {
-            bool result = false;
-            return result;
-        }
-
-        public override bool GridIsCellEditable(int column, int row)
         {
             bool result = false;
             return result;
