@@ -566,7 +566,10 @@ namespace VEETax
                 if (mBos != null && mBos.Count > 0)
                 {
                     // Austrittszeile eintragen
-                    PForms.PHelper.MarkWithDrawalEE(e, new EmployeeShort(GetPos(dataRow).GetRoot()), mGrid);
+                    using (EmployeeShort employee = new EmployeeShort(GetPos(dataRow).GetRoot()))
+                    {
+                        PForms.PHelper.MarkWithDrawalEE(e, employee, mGrid);
+                    }
                 }
             }
         }

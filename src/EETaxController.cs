@@ -326,8 +326,9 @@ namespace VEETax
                         t.Dispose();
                         throw;
                     }
-                    // Replaces the stored list without disposing the previous one. Callers who
-                    // call this repeatedly should dispose the list they got before.
+                    // Replaces the stored list and disposes the previous one, so a list handed out
+                    // earlier is no longer usable.
+                    if (mFederalStateStringList != null) mFederalStateStringList.Dispose();
                     mFederalStateStringList = new PersonnelStringLists.FederalStateStringList(true, r, t);
 
                     return mFederalStateStringList;
