@@ -108,197 +108,86 @@ namespace VEETax
 
         void DisposeMembers()
         {
-            PForms.TReferenceOkCancelDialog	referenceDialog;
-            PersonnelStringLists.FederalStateStringList		federalStateList;
-            PForms.TVEmployeeSearchForm		employeeSearchForm;
-            PForms.TVTaxOfficeSearchForm		taxOfficeSearchForm;
-            PForms.TVCommunitySearchForm		communitySearchForm;
-            PersonnelStringLists.EvaluationTargetOfPaymentEnumStringList evaluationTargetList;
-            PersonnelStringLists.DevRedHHBenfRateEnumStringList benefitRateList;
-            PersonnelStringLists.DevRedHHBenfGrpEnumStringList benefitGroupList;
-            PersonnelStringLists.IncomeTaxReturnYYEnumStringList incomeTaxReturnList;
-            PersonnelStringLists.PAYETaxFindingsEnumStringList payeTaxFindingsList;
-            PersonnelStringLists.TaxacationEnumStringList taxacationList;
-            PersonnelStringLists.ChurchTaxEnumStringList churchTaxList;
-
-          
-          // Every member is checked for null, because lists and dialogs may never have been
-          // created. The fields are not cleared afterwards, so this must run only once, from
-          // Dispose.
-          churchTaxList = mChurchTaxEnumStringList;
-          if (churchTaxList != null) { churchTaxList.Dispose(); }
-          IDisposable taxBracketDisposable;
-          // The bracket list is disposed only if it implements IDisposable; otherwise it is left
-          // alone.
-          taxBracketDisposable = mTaxBracketStringList as IDisposable;
-          if (taxBracketDisposable != null) { taxBracketDisposable.Dispose(); }
-          taxacationList = mTaxacationEnumStringList;
-          if (taxacationList != null) { taxacationList.Dispose(); }
-          payeTaxFindingsList = mPAYETaxFindingsEnumStringList;
-          if (payeTaxFindingsList != null) { payeTaxFindingsList.Dispose(); }
-          incomeTaxReturnList = mIncomeTaxReturnYYEnumStringList;
-          if (incomeTaxReturnList != null) { incomeTaxReturnList.Dispose(); }
-          benefitGroupList = mDevRedHHBenfGrpEnumStringList;
-          if (benefitGroupList != null) { benefitGroupList.Dispose(); }
-          benefitRateList = mDevRedHHBenfRateEnumStringList;
-          if (benefitRateList != null) { benefitRateList.Dispose(); }
-          evaluationTargetList = mEvaluationTargetOfPaymentEnumStringList;
-          if (evaluationTargetList != null) { evaluationTargetList.Dispose(); }
-          communitySearchForm = mVCommunitySearchForm;
-          if (communitySearchForm != null) { communitySearchForm.Dispose(); }
-          taxOfficeSearchForm = mVTaxOfficeSearchForm;
-          if (taxOfficeSearchForm != null) { taxOfficeSearchForm.Dispose(); }
-          employeeSearchForm = mVEmployeeSearchForm;
-          if (employeeSearchForm != null) { employeeSearchForm.Dispose(); }
-          federalStateList = mFederalStateStringList;
-          if (federalStateList != null) { federalStateList.Dispose(); }
-          referenceDialog = mReferenceOkCancelDialog;
-          if (referenceDialog != null) { referenceDialog.Dispose(); }
+            // Every member is checked for null, because lists and dialogs may never have been
+            // created. The fields are not cleared afterwards, so this must run only once, from
+            // Dispose.
+            if (mChurchTaxEnumStringList != null) { mChurchTaxEnumStringList.Dispose(); }
+            if (mTaxBracketStringList != null) { mTaxBracketStringList.Dispose(); }
+            if (mTaxacationEnumStringList != null) { mTaxacationEnumStringList.Dispose(); }
+            if (mPAYETaxFindingsEnumStringList != null) { mPAYETaxFindingsEnumStringList.Dispose(); }
+            if (mIncomeTaxReturnYYEnumStringList != null) { mIncomeTaxReturnYYEnumStringList.Dispose(); }
+            if (mDevRedHHBenfGrpEnumStringList != null) { mDevRedHHBenfGrpEnumStringList.Dispose(); }
+            if (mDevRedHHBenfRateEnumStringList != null) { mDevRedHHBenfRateEnumStringList.Dispose(); }
+            if (mEvaluationTargetOfPaymentEnumStringList != null) { mEvaluationTargetOfPaymentEnumStringList.Dispose(); }
+            if (mVCommunitySearchForm != null) { mVCommunitySearchForm.Dispose(); }
+            if (mVTaxOfficeSearchForm != null) { mVTaxOfficeSearchForm.Dispose(); }
+            if (mVEmployeeSearchForm != null) { mVEmployeeSearchForm.Dispose(); }
+            if (mFederalStateStringList != null) { mFederalStateStringList.Dispose(); }
+            if (mReferenceOkCancelDialog != null) { mReferenceOkCancelDialog.Dispose(); }
         }
 
       
-          /// <summary>
-          /// Company selection is always allowed on this screen.
-          /// </summary>
-          public override bool IsCompanySelectionEnabled()
+        /// <summary>
+        /// Company selection is always allowed on this screen.
+        /// </summary>
+        public override bool IsCompanySelectionEnabled()
         {
-            
-             
-                bool result = true;
-                
-                return result;
-           
+            return true;
         }
 
         public PersonnelStringLists.ChurchTaxEnumStringList GetChurchTaxEnumStringList()
         {
-
-
-            
-             
-                PersonnelStringLists.ChurchTaxEnumStringList result = mChurchTaxEnumStringList;
-                
-                return result;
-           
+            return mChurchTaxEnumStringList;
         }
 
         public PersonnelStringLists.TaxBracketStringList GetTaxBracketStringList()
         {
-
-
-            
-             
-                PersonnelStringLists.TaxBracketStringList result = mTaxBracketStringList;
-                
-                return result;
-           
+            return mTaxBracketStringList;
         }
 
         public PersonnelStringLists.TaxacationEnumStringList GetTaxacationEnumStringList()
         {
-
-
-            
-             
-                PersonnelStringLists.TaxacationEnumStringList result = mTaxacationEnumStringList;
-                
-                return result;
-           
+            return mTaxacationEnumStringList;
         }
 
         public PersonnelStringLists.PAYETaxFindingsEnumStringList GetPAYETaxFindingsEnumStringList()
         {
-
-
-            
-             
-                PersonnelStringLists.PAYETaxFindingsEnumStringList result = mPAYETaxFindingsEnumStringList;
-                
-                return result;
-           
+            return mPAYETaxFindingsEnumStringList;
         }
 
         public PersonnelStringLists.IncomeTaxReturnYYEnumStringList GetIncomeTaxReturnYYEnumStringList()
         {
-
-
-            
-             
-                PersonnelStringLists.IncomeTaxReturnYYEnumStringList result = mIncomeTaxReturnYYEnumStringList;
-                
-                return result;
-           
+            return mIncomeTaxReturnYYEnumStringList;
         }
 
         public PersonnelStringLists.DevRedHHBenfGrpEnumStringList GetDevRedHHBenfGrpEnumStringList()
         {
-
-
-            
-             
-                PersonnelStringLists.DevRedHHBenfGrpEnumStringList result = mDevRedHHBenfGrpEnumStringList;
-                
-                return result;
-           
+            return mDevRedHHBenfGrpEnumStringList;
         }
 
         public PersonnelStringLists.DevRedHHBenfRateEnumStringList GetDevRedHHBenfRateEnumStringList()
         {
-
-
-            
-             
-                PersonnelStringLists.DevRedHHBenfRateEnumStringList result = mDevRedHHBenfRateEnumStringList;
-               
-                return result;
-           
+            return mDevRedHHBenfRateEnumStringList;
         }
 
         public PersonnelStringLists.EvaluationTargetOfPaymentEnumStringList GetEvaluationTargetOfPaymentEnumStringList()
         {
-
-            
-             
-                PersonnelStringLists.EvaluationTargetOfPaymentEnumStringList result = mEvaluationTargetOfPaymentEnumStringList;
-                
-                return result;
-           
+            return mEvaluationTargetOfPaymentEnumStringList;
         }
 
         public PForms.TVTaxOfficeSearchForm GetTaxOfficeSearchForm()
         {
-
-
-            
-             
-                PForms.TVTaxOfficeSearchForm result = mVTaxOfficeSearchForm;
-                
-                return result;
-           
+            return mVTaxOfficeSearchForm;
         }
 
         public PForms.TVCommunitySearchForm GetCommunitySearchForm()
         {
-
-
-            
-             
-                PForms.TVCommunitySearchForm result = mVCommunitySearchForm;
-                
-                return result;
-           
+            return mVCommunitySearchForm;
         }
 
         public PForms.TVEmployeeSearchForm GetEmployeeSearchForm()
         {
-
-
-            
-             
-                PForms.TVEmployeeSearchForm result = mVEmployeeSearchForm;
-               
-                return result;
-           
+            return mVEmployeeSearchForm;
         }
 
       
@@ -313,23 +202,23 @@ namespace VEETax
             {
                 try
                 {
-                    VDate t = new VDate(secondDate);
-                    VDate r;
+                    VDate secondCopy = new VDate(secondDate);
+                    VDate firstCopy;
                     try
                     {
                         // If copying the first date fails, the second copy is released here,
                         // because no list has taken ownership of it yet.
-                        r = new VDate(firstDate);
+                        firstCopy = new VDate(firstDate);
                     }
                     catch
                     {
-                        t.Dispose();
+                        secondCopy.Dispose();
                         throw;
                     }
                     // Replaces the stored list and disposes the previous one, so a list handed out
                     // earlier is no longer usable.
                     if (mFederalStateStringList != null) mFederalStateStringList.Dispose();
-                    mFederalStateStringList = new PersonnelStringLists.FederalStateStringList(true, r, t);
+                    mFederalStateStringList = new PersonnelStringLists.FederalStateStringList(true, firstCopy, secondCopy);
 
                     return mFederalStateStringList;
                 }
@@ -348,14 +237,14 @@ namespace VEETax
 
         public bool IsHEEnabled()
         {
-            bool b;
+            bool enabled;
             // The cast is only attempted when the state id matches. With no state or any other
             // state, the result is false rather than an invalid cast.
-            if (((mState != null)) && mState.GetId() == "EETaxCBListState0")
-                b = ((EETaxCBListState)mState).IsValid();
+            if (mState != null && mState.GetId() == "EETaxCBListState0")
+                enabled = ((EETaxCBListState)mState).IsValid();
             else
-                b = false;
-           return b;
+                enabled = false;
+            return enabled;
         }
 
         /// <summary>
@@ -367,21 +256,14 @@ namespace VEETax
             ((EETaxCBListState)mState).StopCallback();
         }
 
-        public void SetPersonnelnumber(int v)
+        public void SetPersonnelnumber(int personnelnumber)
         {
-            mPersonnelnumber = v;
+            mPersonnelnumber = personnelnumber;
         }
     
         public int GetPersonnelnumber()
         {
-
-
-            
-             
-                int result = mPersonnelnumber;
-               
-                return result;
-           
+            return mPersonnelnumber;
         }
 
         // Öffnet einen Dialog zur meldung des Fehlers, wenn der Faktor größer als 1 ist
@@ -395,17 +277,11 @@ namespace VEETax
 
         public PForms.TReferenceOkCancelDialog ReferenceOkCancelDialog()
         {
-
-
-            
-             
-                // Each call disposes the previous dialog and builds a new one, so any reference
-                // handed out earlier no longer points to a usable dialog.
-                if ((mReferenceOkCancelDialog != null)) mReferenceOkCancelDialog.Dispose();
-                mReferenceOkCancelDialog = new PForms.TReferenceOkCancelDialog(this);
-                PForms.TReferenceOkCancelDialog result = mReferenceOkCancelDialog;
-                return result;
-           
+            // Each call disposes the previous dialog and builds a new one, so any reference
+            // handed out earlier no longer points to a usable dialog.
+            if (mReferenceOkCancelDialog != null) mReferenceOkCancelDialog.Dispose();
+            mReferenceOkCancelDialog = new PForms.TReferenceOkCancelDialog(this);
+            return mReferenceOkCancelDialog;
         }
 
         /// <summary>
@@ -414,13 +290,7 @@ namespace VEETax
         /// </summary>
         public PForms.TReferenceOkCancelDialog GetReferenceOkCancelDialog()
         {
-
-
-            
-             
-                PForms.TReferenceOkCancelDialog result = mReferenceOkCancelDialog;
-                return result;
-           
+            return mReferenceOkCancelDialog;
         }
 
        
@@ -435,7 +305,7 @@ namespace VEETax
             }
             finally
             {
-                if ((date != null)) date.Dispose();
+                if (date != null) date.Dispose();
             }
         }
 
@@ -459,14 +329,7 @@ namespace VEETax
 
         public bool IsViewLinkedHistory()
         {
-
-
-            
-             
-                bool result = mViewLinkedHistory;
-                
-                return result;
-           
+            return mViewLinkedHistory;
         }
 
         public void SetViewLinkedHistory(bool value)
@@ -477,13 +340,7 @@ namespace VEETax
         
         public bool IsViewLinkedAllHistory()
         {
-
-            
-             
-                bool result = mViewLinkedAllHistory;
-                
-                return result;
-           
+            return mViewLinkedAllHistory;
         }
 
         public void SetViewLinkedAllHistory(bool value)
@@ -516,25 +373,16 @@ namespace VEETax
         /// </summary>
         public void SetEERootCB(EmployeeShort employee)
         {
-            
-            
-            
-             
-                {
-                    try
-                    {
-                        // The stored instance is updated in place rather than replaced, so the
-                        // readonly field keeps the same object for the controller's whole
-                        // lifetime.
-                        mEERootCB.Assign(employee);
-                       
-                    }
-                    finally
-                    {
-                        if ((employee != null)) employee.Dispose();
-                    }
-                }
-           
+            try
+            {
+                // The stored instance is updated in place rather than replaced, so the readonly
+                // field keeps the same object for the controller's whole lifetime.
+                mEERootCB.Assign(employee);
+            }
+            finally
+            {
+                if (employee != null) employee.Dispose();
+            }
         }
 
         /// <summary>
