@@ -30,37 +30,30 @@ namespace VEETax {
             // Frame and grid are unhooked in the reverse of the order Initialize hooks them up.
             this.mFrame.SetState(null);
             this.mGrid.SetState(null);
-            IDisposable stringListDisposable;
-            // Each list is disposed only if it implements IDisposable; a null field fails the cast
-            // and is skipped.
-            if ((stringListDisposable = this.mStringList as IDisposable) != null)
+            // Each list is disposed only if it was created.
+            if (this.mStringList != null)
             {
-                stringListDisposable.Dispose();
+                this.mStringList.Dispose();
             }
-            IDisposable taxBracketDisposable;
-            if ((taxBracketDisposable = this.mTaxBracketStringListForFilter as IDisposable) != null)
+            if (this.mTaxBracketStringListForFilter != null)
             {
-                taxBracketDisposable.Dispose();
+                this.mTaxBracketStringListForFilter.Dispose();
             }
-            IDisposable taxacationDisposable;
-            if ((taxacationDisposable = this.mTaxacationEnumStringListForFilter as IDisposable) != null)
+            if (this.mTaxacationEnumStringListForFilter != null)
             {
-                taxacationDisposable.Dispose();
+                this.mTaxacationEnumStringListForFilter.Dispose();
             }
-            IDisposable payeTaxFindingsDisposable;
-            if ((payeTaxFindingsDisposable = this.mPAYETaxFindingsEnumStringListForFilter as IDisposable) != null)
+            if (this.mPAYETaxFindingsEnumStringListForFilter != null)
             {
-                payeTaxFindingsDisposable.Dispose();
+                this.mPAYETaxFindingsEnumStringListForFilter.Dispose();
             }
-            IDisposable incomeTaxReturnDisposable;
-            if ((incomeTaxReturnDisposable = this.mIncomeTaxReturnYYEnumStringListForFilter as IDisposable) != null)
+            if (this.mIncomeTaxReturnYYEnumStringListForFilter != null)
             {
-                incomeTaxReturnDisposable.Dispose();
+                this.mIncomeTaxReturnYYEnumStringListForFilter.Dispose();
             }
-            IDisposable associationEEDisposable;
-            if ((associationEEDisposable = this.mAssociationEEStringList as IDisposable) != null)
+            if (this.mAssociationEEStringList != null)
             {
-                associationEEDisposable.Dispose();
+                this.mAssociationEEStringList.Dispose();
             }
         }
 
@@ -110,13 +103,11 @@ namespace VEETax {
         public override void FillData()
         {
             EETax eETax = null;
-            Tax tax = null;
-            EmployeeShort employeeShort = null;
-            EmployeeShort employeeShort2 = null;
+            EmployeeShort rootEmployee = null;
             // Editor mode is switched off before filling so the written values are never treated
             // as user edits.
             this.mGrid.EditorMode = false;
-            VDate vDate = null;
+            VDate effectiveUntil = null;
             if (this.IsValid())
             {
                 // The guard on the document controller lasts for the whole fill, and the Tax and
@@ -124,29 +115,25 @@ namespace VEETax {
                 using (Guard documentGuard = new Guard(this.mDocumentController))
                 {
                     eETax = this.GetSelected();
-                    using (Tax tax2 = new Tax(eETax.GetTax()))
+                    using (Tax tax = new Tax(eETax.GetTax()))
                     {
-                        // The outer variables only alias the wrappers inside the using blocks and
-                        // must not be used after those blocks close.
-                        tax = tax2;
-                        using (EmployeeShort employeeShort3 = new EmployeeShort(eETax.GetRoot()))
+                        using (EmployeeShort employeeShort = new EmployeeShort(eETax.GetRoot()))
                         {
-                            employeeShort = employeeShort3;
                             // In linked view the header shows the employee supplied by the
                             // controller rather than the record's own root; that employee is
                             // disposed straight after display, even if display throws.
                             if (this.mController.IsViewLinked())
                             {
-                                this.mController.GetEERootCB(ref employeeShort2);
+                                this.mController.GetEERootCB(ref rootEmployee);
                                 try
                                 {
-                                    this.mFrame.PTopPanel1.SetEmployeeDetails(employeeShort2);
+                                    this.mFrame.PTopPanel1.SetEmployeeDetails(rootEmployee);
                                 }
                                 finally
                                 {
-                                    if (employeeShort2 != null)
+                                    if (rootEmployee != null)
                                     {
-                                        employeeShort2.Dispose();
+                                        rootEmployee.Dispose();
                                     }
                                 }
                             }
@@ -159,14 +146,14 @@ namespace VEETax {
                             this.mGrid.SetCellValue(0, this.mPos, employeeShort.GetPersonnelNumber());
                             this.mGrid.SetCellValue(1, this.mPos, string.Concat(employeeShort.GetSurname(), ", ", employeeShort.GetFirstname()));
                             this.mGrid.SetCellValue(2, this.mPos, eETax.GetEffectiveFrom());
-                            eETax.GetEffectiveUntil(ref vDate);
-                            this.mGrid.SetCellValue(3, this.mPos, vDate);
+                            eETax.GetEffectiveUntil(ref effectiveUntil);
+                            this.mGrid.SetCellValue(3, this.mPos, effectiveUntil);
                             this.mGrid.SetCellValue(4, this.mPos, eETax.GetInternalValidFrom());
                             this.mGrid.SetCellValue(5, this.mPos, eETax.GetValidUntil());
                             // Enum values index straight into the controller's string lists, so
                             // each list must hold an entry for every enum value or the lookup
                             // throws.
-                            this.mGrid.SetCellValue(7, this.mPos, ((TTntStringList)this.mController.GetTaxBracketStringList()).Strings[(int)tax.GetTaxBracket()]);
+                            this.mGrid.SetCellValue(7, this.mPos, this.mController.GetTaxBracketStringList().Strings[tax.GetTaxBracket()]);
                             this.mGrid.SetCellValue(8, this.mPos, tax.GetPercentageSplit());
                             this.mGrid.SetCellValue(6, this.mPos, tax.GetSidelineEmployer());
                             this.mGrid.SetCellValue(9, this.mPos, tax.GetChildRelief());
@@ -178,11 +165,11 @@ namespace VEETax {
                             this.mGrid.SetCellValue(15, this.mPos, tax.GetAddAmountWeekly());
                             this.mGrid.SetCellValue(16, this.mPos, tax.GetAddAmountMM());
                             this.mGrid.SetCellValue(17, this.mPos, tax.GetAddAmountYY());
-                            this.mGrid.SetCellValue(18, this.mPos, ((TTntStringList)this.mController.GetChurchTaxEnumStringList()).Strings[(int)tax.GetChurchTaxEmployee()]);
-                            this.mGrid.SetCellValue(19, this.mPos, ((TTntStringList)this.mController.GetChurchTaxEnumStringList()).Strings[(int)tax.GetChurchTaxSpouse()]);
-                            this.mGrid.SetCellValue(20, this.mPos, ((TTntStringList)this.mController.GetTaxacationEnumStringList()).Strings[(int)tax.GetTaxacation()]);
-                            this.mGrid.SetCellValue(21, this.mPos, ((TTntStringList)this.mController.GetPAYETaxFindingsEnumStringList()).Strings[(int)tax.GetPayeTaxFindings()]);
-                            this.mGrid.SetCellValue(22, this.mPos, ((TTntStringList)this.mController.GetIncomeTaxReturnYYEnumStringList()).Strings[(int)tax.GetIncomeTaxReturnYY()]);
+                            this.mGrid.SetCellValue(18, this.mPos, this.mController.GetChurchTaxEnumStringList().Strings[(int)tax.GetChurchTaxEmployee()]);
+                            this.mGrid.SetCellValue(19, this.mPos, this.mController.GetChurchTaxEnumStringList().Strings[(int)tax.GetChurchTaxSpouse()]);
+                            this.mGrid.SetCellValue(20, this.mPos, this.mController.GetTaxacationEnumStringList().Strings[(int)tax.GetTaxacation()]);
+                            this.mGrid.SetCellValue(21, this.mPos, this.mController.GetPAYETaxFindingsEnumStringList().Strings[(int)tax.GetPayeTaxFindings()]);
+                            this.mGrid.SetCellValue(22, this.mPos, this.mController.GetIncomeTaxReturnYYEnumStringList().Strings[(int)tax.GetIncomeTaxReturnYY()]);
                             this.mGrid.SetCellValue(23, this.mPos, tax.GetAssociationEE());
                             this.mGrid.SetCellValue(24, this.mPos, tax.GetTin());
                             this.mGrid.SetCellValue(25, this.mPos, tax.GetNoElstam());
@@ -198,20 +185,17 @@ namespace VEETax {
 
         public override bool IsCompanySelectable()
         {
-            bool result = false;
-            return result;
+            return false;
         }
 
         public override bool IsDeleteable()
         {
-            bool result = false;
-            return result;
+            return false;
         }
 
         public override bool IsCreateable()
         {
-            bool result = false;
-            return result;
+            return false;
         }
 
         /// <summary>
@@ -227,12 +211,10 @@ namespace VEETax {
             VFixedCellFormatter vFixedCellFormatter = new VFixedCellFormatter();
             VIntCellFormatter vIntCellFormatter = new VIntCellFormatter();
             VBoolCellFormatter vBoolCellFormatter = new VBoolCellFormatter();
-            VCellFormatter result;
             switch (col)
             {
                 case 0:
-                    result = vIntCellFormatter;
-                    return result;
+                    return vIntCellFormatter;
                 case 1:
                     break;
                 default:
@@ -241,8 +223,7 @@ namespace VEETax {
                         case 6:
                         case 23:
                         case 25:
-                            result = vBoolCellFormatter;
-                            return result;
+                            return vBoolCellFormatter;
                         default:
                             switch (col)
                             {
@@ -250,21 +231,18 @@ namespace VEETax {
                                 case 3:
                                 case 4:
                                 case 5:
-                                    result = vDateCellFormatter;
-                                    return result;
+                                    return vDateCellFormatter;
                                 case 7:
                                     break;
                                 case 8:
                                     // Column 8, the percentage split, shows three decimals, so
                                     // 12.5 is displayed as 12.500.
                                     vFixedCellFormatter.SetDecimalPlaces(3);
-                                    result = vFixedCellFormatter;
-                                    return result;
+                                    return vFixedCellFormatter;
                                 case 9:
                                     // Child relief shows one decimal, for example 0.5.
                                     vFixedCellFormatter.SetDecimalPlaces(1);
-                                    result = vFixedCellFormatter;
-                                    return result;
+                                    return vFixedCellFormatter;
                                 case 10:
                                 case 11:
                                 case 12:
@@ -276,8 +254,7 @@ namespace VEETax {
                                     // Allowance and additional amounts shown per day, week, month
                                     // and year all display two decimals, as currency does.
                                     vFixedCellFormatter.SetDecimalPlaces(2);
-                                    result = vFixedCellFormatter;
-                                    return result;
+                                    return vFixedCellFormatter;
                                 case 18:
                                     break;
                                 case 19:
@@ -295,8 +272,7 @@ namespace VEETax {
                     }
                     break;
             }
-            result = null;
-            return result;
+            return null;
         }
 
         public override void GetActiveBos()
@@ -365,14 +341,12 @@ namespace VEETax {
 
         public override bool GridIsCellEditable(int column, int row)
         {
-            bool result = false;
-            return result;
+            return false;
         }
 
         public override TVTranslator GetTranslator()
         {
-            TVTranslator tVTranslator = this.mFrame.VTranslator1;
-            return tVTranslator;
+            return this.mFrame.VTranslator1;
         }
 
         /// <summary>
