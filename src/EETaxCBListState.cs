@@ -63,37 +63,34 @@ namespace VEETax
         private void ReleaseResources()
         {
             mFrame.SetState(null);
-            mGrid.SetState((VBaseListState)null);
-            IDisposable stringList = mStringList as IDisposable;
-            if (stringList != null)
+            mGrid.SetState(null);
+            if (mStringList != null)
             {
-                stringList.Dispose();
+                mStringList.Dispose();
             }
-            IDisposable taxBracketList = mTaxBracketStringListForFilter as IDisposable;
-            if (taxBracketList != null)
+            if (mTaxBracketStringListForFilter != null)
             {
-                taxBracketList.Dispose();
+                mTaxBracketStringListForFilter.Dispose();
             }
             if (mTaxacationEnumStringListForFilter != null)
             {
-                ((IDisposable)mTaxacationEnumStringListForFilter).Dispose();
+                mTaxacationEnumStringListForFilter.Dispose();
             }
             if (mPAYETaxFindingsEnumStringListForFilter != null)
             {
-                ((IDisposable)mPAYETaxFindingsEnumStringListForFilter).Dispose();
+                mPAYETaxFindingsEnumStringListForFilter.Dispose();
             }
             if (mIncomeTaxReturnYYEnumStringListForFilter != null)
             {
-                ((IDisposable)mIncomeTaxReturnYYEnumStringListForFilter).Dispose();
+                mIncomeTaxReturnYYEnumStringListForFilter.Dispose();
             }
-            IDisposable associationList = mAssociationEEStringList as IDisposable;
-            if (associationList != null)
+            if (mAssociationEEStringList != null)
             {
-                associationList.Dispose();
+                mAssociationEEStringList.Dispose();
             }
             if (mListDisplayStringListForFilter != null)
             {
-                ((IDisposable)mListDisplayStringListForFilter).Dispose();
+                mListDisplayStringListForFilter.Dispose();
             }
         }
 
@@ -452,7 +449,7 @@ namespace VEETax
             }
             finally
             {
-                ((IDisposable)sorting).Dispose();
+                sorting.Dispose();
             }
         }
 
@@ -501,7 +498,7 @@ namespace VEETax
             }
             finally
             {
-                ((IDisposable)sorting).Dispose();
+                sorting.Dispose();
             }
             // The filter list is released only after the query has used it.
             NetHelpers.delVec<EETaxFilter>(ref filters);
