@@ -119,16 +119,16 @@ namespace VEETax
                 // is resolved to an object id; index 0 stores an empty id.
                 if (this.mFrame.FederalStateVComboBox.SelectedIndex > 0)
                 {
-                    VDate datumpers;
-                    VDate datumvon;
+                    VDate effectiveFrom;
+                    VDate validFrom;
                     FederalState stFederalState = null;
 
                     // The list is rebuilt for the same effective and valid-from dates Initialize
                     // used to fill the combo box, so the selected index lines up with the same
                     // federal state.
-                    datumvon = new VDate(this.mBo.GetValidFrom());
-                    datumpers = new VDate(this.mBo.GetEffectiveFrom());
-                    this.mController.GetFederalStateStringList(datumpers, datumvon).GetFederalState(ref stFederalState, this.mFrame.FederalStateVComboBox.SelectedIndex);
+                    validFrom = new VDate(this.mBo.GetValidFrom());
+                    effectiveFrom = new VDate(this.mBo.GetEffectiveFrom());
+                    this.mController.GetFederalStateStringList(effectiveFrom, validFrom).GetFederalState(ref stFederalState, this.mFrame.FederalStateVComboBox.SelectedIndex);
                     using (stFederalState)
                     {
                         this.mTax.SetOidFederalState(stFederalState.GetObjectID());
@@ -222,21 +222,21 @@ namespace VEETax
             this.mNewByReference = false;
             this.mTax.Assign(this.mBo.GetTax());
             this.mEmployeeShort.Assign(this.mBo.GetRoot());
-            VDate datepers;
+            VDate datevon;
 
-            datepers = new VDate(this.mBo.GetValidFrom());
-            this.mController.SetmVDate(datepers);
+            datevon = new VDate(this.mBo.GetValidFrom());
+            this.mController.SetmVDate(datevon);
 
             this.mDocumentController.SetBoInterface(this.mBo);
             // The federal state list depends on the record's dates, so it is cleared and filled
             // again every time a record is loaded.
             this.mFrame.FederalStateVComboBox.Items.Clear();
-            VDate dateuntil;
+            VDate validFrom;
 
-            dateuntil = new VDate(this.mBo.GetValidFrom());
-            VDate datefrom;
-            datefrom = new VDate(this.mBo.GetEffectiveFrom());
-            this.mFrame.FederalStateVComboBox.Items.AddRange(this.mController.GetFederalStateStringList(datefrom, dateuntil).Strings.ToArray());
+            validFrom = new VDate(this.mBo.GetValidFrom());
+            VDate effectiveFrom;
+            effectiveFrom = new VDate(this.mBo.GetEffectiveFrom());
+            this.mFrame.FederalStateVComboBox.Items.AddRange(this.mController.GetFederalStateStringList(effectiveFrom, validFrom).Strings.ToArray());
 
             // The combo box is filled before FillData, so the stored federal state can be selected
             // when the fields are populated.
@@ -258,19 +258,19 @@ namespace VEETax
 
             this.mController.UpdateActions();
 
-            // readOnly = 1 means the fields are enabled, despite the name. That happens for list
-            // types ordered before Reference when the view is not linked.
-            byte readOnly;
+            // The fields are enabled for list types ordered before Reference when the view is not
+            // linked.
+            bool editable;
             if (this.mListType < StateType.Reference && !this.mController.IsViewLinked())
             {
-                readOnly = 1;
+                editable = true;
             }
             else
             {
-                readOnly = 0;
+                editable = false;
             }
 
-            this.FieldsEnabled(readOnly != 0);
+            this.FieldsEnabled(editable);
 
             // New records override the rule above. They can be edited when coming from entry or
             // from a workflow that is not an entry workflow; otherwise they are locked.
@@ -331,9 +331,7 @@ namespace VEETax
         /// </summary>
         public override bool IsDeleteable()
         {
-            bool retValue = false;
-
-            return retValue;
+            return false;
         }
 
         public void SetListType(StateType listType)
@@ -423,29 +421,28 @@ namespace VEETax
         /// </summary>
         public void FillFederalStateVComboBox()
         {
-            VDate dateuntil = null;
+            VDate topPanelDate = null;
 
-            this.mFrame.PTopPanel1.GetVDate(ref dateuntil);
-            bool isToGreater;
-            using (dateuntil)
+            this.mFrame.PTopPanel1.GetVDate(ref topPanelDate);
+            bool isSameDate;
+            using (topPanelDate)
             {
-                // The flag is true when the dates are equal, not when one is greater; equal dates
-                // leave the list unchanged.
-                isToGreater = this.mBo.GetValidFrom() == dateuntil;
+                // Equal dates leave the list unchanged.
+                isSameDate = this.mBo.GetValidFrom() == topPanelDate;
             }
 
-            if (isToGreater)
+            if (isSameDate)
             {
                 return;
             }
 
             this.mFrame.FederalStateVComboBox.Items.Clear();
-            VDate dateuntil2 = null;
+            VDate validFrom = null;
 
-            this.mFrame.PTopPanel1.GetVDate(ref dateuntil2);
-            VDate datefrom;
-            datefrom = new VDate(this.mBo.GetEffectiveFrom());
-            this.mFrame.FederalStateVComboBox.Items.AddRange(this.mController.GetFederalStateStringList(datefrom, dateuntil2).Strings.ToArray());
+            this.mFrame.PTopPanel1.GetVDate(ref validFrom);
+            VDate effectiveFrom;
+            effectiveFrom = new VDate(this.mBo.GetEffectiveFrom());
+            this.mFrame.FederalStateVComboBox.Items.AddRange(this.mController.GetFederalStateStringList(effectiveFrom, validFrom).Strings.ToArray());
 
             // The old selection may not exist in the new list, so the text is cleared and the user
             // has to pick again.
@@ -543,10 +540,10 @@ namespace VEETax
                 throw new VException("Priravio", "Steuerpflicht: Grenzpendler - nicht implementiert", 0);
             }
 
-            VFixed val2 = new VFixed(this.mFrame.PercentageSplitVNumberField.GetFixed());
+            VFixed splitFactor = new VFixed(this.mFrame.PercentageSplitVNumberField.GetFixed());
             // The percentage split must be below 1. For example, 0.5 passes, while 1 or 1.2 is
             // rejected through the controller's factor error.
-            if (!(val2 < 1))
+            if (!(splitFactor < 1))
             {
                 this.mController.GetFactorError();
                 throw new InternalException();
@@ -602,13 +599,13 @@ namespace VEETax
                         }
                         else
                         {
-                            VDate dateFrom = null;
-                            this.mBo.GetEffectiveUntil(ref dateFrom);
-                            using (dateFrom)
+                            VDate effectiveUntil = null;
+                            this.mBo.GetEffectiveUntil(ref effectiveUntil);
+                            using (effectiveUntil)
                             {
                                 eeMaster.Assign(
                                     EEMaster.GetObjectFromObjectId(
-                                        this.mEmployeeShort.GetObjectID(), dateFrom, this.mBo.GetValidUntil()));
+                                        this.mEmployeeShort.GetObjectID(), effectiveUntil, this.mBo.GetValidUntil()));
                             }
                         }
 
@@ -728,7 +725,6 @@ namespace VEETax
         /// </summary>
         public void MigrationExecuted()
         {
-            VException exception = null;
             this.RetrieveData();
             try
             {
@@ -736,8 +732,7 @@ namespace VEETax
             }
             catch (VException vException)
             {
-                exception = vException;
-                this.mDocumentController.ShowException(exception);
+                this.mDocumentController.ShowException(vException);
                 return;
             }
 
@@ -767,18 +762,18 @@ namespace VEETax
 
         public bool IsMigrationEnabled()
         {
-            int retValue;
+            bool enabled;
             // Migration needs the current, valid state and a non-blank key in the top panel.
             if (this.IsCurrentState() && this.IsValid() && !string.IsNullOrEmpty(this.mFrame.PTopPanel1.GetKey().Trim()))
             {
-                retValue = 1;
+                enabled = true;
             }
             else
             {
-                retValue = 0;
+                enabled = false;
             }
 
-            return retValue != 0;
+            return enabled;
         }
 
         public void SetEETaxErrorListState(EETaxErrorListState errorListState)
@@ -828,7 +823,6 @@ namespace VEETax
 
         public void ReferenceExecuted()
         {
-            VException exception = null;
             if (this.mController.ReferenceOkCancelDialog().ShowDialog() == DialogResult.OK)
             {
                 using (VWaitCursor vWaitCursor = new VWaitCursor())
@@ -848,8 +842,7 @@ namespace VEETax
                     }
                     catch (VException vException)
                     {
-                        exception = vException;
-                        this.mDocumentController.ShowException(exception);
+                        this.mDocumentController.ShowException(vException);
                     }
                 }
             }
@@ -857,19 +850,19 @@ namespace VEETax
 
         public bool IsReferenceEnabled()
         {
-            int retValue;
+            bool enabled;
             // A reference copy is only offered for a new record of an employee whose personnel
             // number is above 0.
             if (this.IsCurrentState() && this.IsValid() && this.mBo.IsNew() && this.mEmployeeShort.GetPersonnelNumber() > 0)
             {
-                retValue = 1;
+                enabled = true;
             }
             else
             {
-                retValue = 0;
+                enabled = false;
             }
 
-            return retValue != 0;
+            return enabled;
         }
 
         /// <summary>
