@@ -38,7 +38,7 @@ namespace VEETax {
         /// </summary>
         private void ReleaseResources()
         {
-            this.mGrid.SetState((VBaseListState)null);
+            this.mGrid.SetState(null);
             this.mBos = null;
             this.mBo = null;
         }
@@ -94,14 +94,12 @@ namespace VEETax {
 
         public override bool IsDeleteable()
         {
-            bool result = false;
-            return result;
+            return false;
         }
 
         public override bool IsCreateable()
         {
-            bool result = false;
-            return result;
+            return false;
         }
 
         /// <summary>

@@ -107,8 +107,8 @@ public class TVEETaxCBListFrame : VarCom10.ImageListUserControl
         /// <summary>
         /// If InitializeComponent throws partway, the flag stays false and the finally block
         /// releases whatever controls were already created, so a failed construction leaves no live
-        /// handles behind. It calls base.Dispose directly rather than this.Dispose, because fh
-        /// would touch VObjectDetails1 and VObjectDetails2, which may not exist yet.
+        /// handles behind. It calls base.Dispose directly rather than this.Dispose, because
+        /// ReleaseResources would touch VObjectDetails1 and VObjectDetails2, which may not exist yet.
         /// </summary>
         public TVEETaxCBListFrame()
         {
@@ -148,7 +148,7 @@ public class TVEETaxCBListFrame : VarCom10.ImageListUserControl
             {
                 try
                 {
-                    fh();
+                    ReleaseResources();
                 }
                 finally
                 {
@@ -167,7 +167,7 @@ public class TVEETaxCBListFrame : VarCom10.ImageListUserControl
         /// Detaches the two OnReceiveMessage handlers attached in InitializeComponent, then
         /// disposes the container that owns the popup menu, image lists and action list.
         /// </summary>
-        private void fh()
+        private void ReleaseResources()
         {
             VObjectDetails1.OnReceiveMessage -= new VarCom10.MasterMessageEvent(this.VObjectDetails1ReceiveMessage);
             VObjectDetails2.OnReceiveMessage -= new VarCom10.MasterMessageEvent(this.VObjectDetails2ReceiveMessage);
